@@ -678,7 +678,7 @@ public sealed partial class MySerializer : TypeModel {
 	/// Picks the writer by key and casts the value to that key's type. A value of the wrong type
 	/// throws InvalidCastException. A key with no case writes nothing.
 	/// </summary>
-	internal protected override void Serialize(int key, object value, ProtoWriter dest) {
+	protected override void Serialize(int key, object value, ProtoWriter dest) {
 		switch(key)
 		{
 			// Case numbers are indexes into knownTypes. Inserting or reordering a type shifts

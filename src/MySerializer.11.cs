@@ -10,7 +10,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel
     /// makes the cast throw InvalidCastException. What the reader does with a null value is decided
     /// by the reader, not here.
     /// </summary>
-    protected internal object Deserialize(int key, object value, ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoReader source)
     {
         // The key is the position of the message type in knownTypes: key 0 is IntValueProto, key
         // 82 is BeEffectProto. Reordering, inserting or removing an entry in the constructor's

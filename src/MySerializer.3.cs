@@ -84,7 +84,7 @@ public sealed partial class MySerializer : TypeModel {
         // type is always written, even when it is 0, so the reader cannot tell an explicit zero
         // from an absent field by presence.
         int type = value.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(type, writer);
         byte[] data = value.data;
         // A null payload emits nothing, so a reader leaves data null. An empty array is still
@@ -147,13 +147,13 @@ public sealed partial class MySerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(myth.ChangeCardProto), value.GetType());
         }
         int slotId = value.slotId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(slotId, writer);
         int fromCardId = value.fromCardId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(fromCardId, writer);
         int toCardId = value.toCardId;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(toCardId, writer);
         ProtoWriter.AppendExtensionData(value, writer);
     }
@@ -278,7 +278,7 @@ public sealed partial class MySerializer : TypeModel {
         }
         // A round of 0 is still written, since there is no default-value skip here.
         int round = value.round;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(round, writer);
         var battleActions = value.battleActions;
         if (battleActions != null) {
@@ -381,7 +381,7 @@ public sealed partial class MySerializer : TypeModel {
         }
         // winner is written even when it is 0, unlike the nullable nested fields above it.
         int winner = value.winner;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(winner, writer);
         ProtoWriter.AppendExtensionData(value, writer);
     }
@@ -482,7 +482,7 @@ public sealed partial class MySerializer : TypeModel {
             ProtoWriter.EndSubItem(token, writer);
         }
         bool stimulated = value.stimulated;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(stimulated, writer);
         ProtoWriter.AppendExtensionData(value, writer);
     }
@@ -547,13 +547,13 @@ public sealed partial class MySerializer : TypeModel {
             ProtoWriter.EndSubItem(token, writer);
         }
         bool stimulated = value.stimulated;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(stimulated, writer);
         int silver = value.silver;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(silver, writer);
         int rankExp = value.rankExp;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(rankExp, writer);
         var box = value.box;
         if (box != null) {
@@ -644,14 +644,14 @@ public sealed partial class MySerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(myth.HegemonyBattleBoxProto), value.GetType());
         }
         int cardId = value.cardId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(cardId, writer);
         int cardLevel = value.cardLevel;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(cardLevel, writer);
         // Booleans travel as varint 0 or 1.
         bool isBig = value.isBig;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(isBig, writer);
         ProtoWriter.AppendExtensionData(value, writer);
     }
@@ -703,13 +703,13 @@ public sealed partial class MySerializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(myth.ItemProto), value.GetType());
         }
         int id = value.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(id, writer);
         int num = value.num;
         // A num of 0 is skipped to save space. A reader that never sees field 2 keeps num at its
         // default, which restores 0 only if that default is 0.
         if (num != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(num, writer);
         }
         ProtoWriter.AppendExtensionData(value, writer);

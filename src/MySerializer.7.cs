@@ -12,14 +12,14 @@ public sealed partial class MySerializer : TypeModel {
     int id = obj.id;
     // The header combines the field number and wire type: (1 << 3) | 0 = 0x08. A value of 300 then
     // takes two bytes, 0xAC 0x02. A negative int32 is written as ten bytes.
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(id, writer);
     int recommend = obj.recommend;
     // Zero is not written, so a reader cannot tell zero from absent. When reading into an existing
     // object, an omitted recommend leaves the old value in place instead of resetting it to zero.
     // The same holds for startTime, endTime, title, icon and finished.
     if(recommend!=0) {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(recommend, writer);
     }
     string title = obj.title;
@@ -38,12 +38,12 @@ public sealed partial class MySerializer : TypeModel {
     // values above 2147483647.
     long startTime = obj.startTime;
     if(startTime!=0L) {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt64(startTime, writer);
     }
     long endTime = obj.endTime;
     if(endTime!=0L) {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt64(endTime, writer);
     }
     // Unknown fields collected while reading are written back after the known ones. Data from a
@@ -204,12 +204,12 @@ public sealed partial class MySerializer : TypeModel {
     int cardInstId = obj.cardInstId;
     // cardInstId is always written. The food ids follow one header each, in list order, and a null
     // list writes none.
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(cardInstId, writer);
     List<int> foodCardInstIds = obj.foodCardInstIds;
     if(foodCardInstIds!=null) {
     foreach(int foodCardInstId in foodCardInstIds) {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteInt32(foodCardInstId, writer);
     }
     }
@@ -257,7 +257,7 @@ public sealed partial class MySerializer : TypeModel {
           // In the packed form, the sub-item bounds the block. HasSubValue reports false at its
           // end, so the loop reads exactly the varints inside. For example, the values 3 and 7
           // packed take one header, a length of 2, then the bytes 0x03 0x07.
-          while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+          while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
             foodCardInstIds.Add(reader.ReadInt32());
           }
           ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -283,15 +283,15 @@ public sealed partial class MySerializer : TypeModel {
     if(obj.GetType()!=typeof(myth.CardLevelExperienceProto))
       TypeModel.ThrowUnexpectedSubtype(typeof(myth.CardLevelExperienceProto), obj.GetType());
     int cardInstId = obj.cardInstId;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(cardInstId, writer);
     int level = obj.level;
     // level and experience are always written, zero included, so all three fields are present on
     // the wire.
-    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(level, writer);
     int experience = obj.experience;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(experience, writer);
     ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -343,15 +343,15 @@ public sealed partial class MySerializer : TypeModel {
     if(obj.GetType()!=typeof(myth.FriendLeaderCardChangeProto))
       TypeModel.ThrowUnexpectedSubtype(typeof(myth.FriendLeaderCardChangeProto), obj.GetType());
     int friendId = obj.friendId;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(friendId, writer);
     int leaderCardId = obj.leaderCardId;
     // All three fields are always written. A reader that finds one absent knows it came from a
     // peer that omits defaults.
-    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(leaderCardId, writer);
     int leaderCardLevel = obj.leaderCardLevel;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(leaderCardLevel, writer);
     ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -403,13 +403,13 @@ public sealed partial class MySerializer : TypeModel {
     if(obj.GetType()!=typeof(myth.QuestProto))
       TypeModel.ThrowUnexpectedSubtype(typeof(myth.QuestProto), obj.GetType());
     int questId = obj.questId;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(questId, writer);
     bool finished = obj.finished;
     // finished is written only when true. A reader that sees no field 2 keeps its current value,
     // which on a fresh object is false.
     if(finished) {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteBoolean(finished, writer);
     }
     ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -509,24 +509,24 @@ public sealed partial class MySerializer : TypeModel {
     if(obj.GetType()!=typeof(myth.ContSignProto))
       TypeModel.ThrowUnexpectedSubtype(typeof(myth.ContSignProto), obj.GetType());
     int cumulativeNum = obj.cumulativeNum;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(cumulativeNum, writer);
     int cumulativeRewardNum = obj.cumulativeRewardNum;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(cumulativeRewardNum, writer);
     int consecutiveNum = obj.consecutiveNum;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(consecutiveNum, writer);
     int consecutiveReceiveFlag = obj.consecutiveReceiveFlag;
     // Every int field here is written even when zero, so reading a full message always overwrites
     // each value. Only field 7 can be absent.
-    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(consecutiveReceiveFlag, writer);
     int liveness = obj.liveness;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(liveness, writer);
     int livenessReceiveFlag = obj.livenessReceiveFlag;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(livenessReceiveFlag, writer);
     myth.LivenessTargetProto livenessTarget = obj.livenessTarget;
     // A null livenessTarget writes nothing. On read, obj.livenessTarget is then left as it was.
@@ -633,13 +633,13 @@ public sealed partial class MySerializer : TypeModel {
     if(obj.GetType()!=typeof(myth.LivenessTargetProto))
       TypeModel.ThrowUnexpectedSubtype(typeof(myth.LivenessTargetProto), obj.GetType());
     int sign = obj.sign;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(sign, writer);
     int normalStage = obj.normalStage;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(normalStage, writer);
     int heroStage = obj.heroStage;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(heroStage, writer);
     ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -691,15 +691,15 @@ public sealed partial class MySerializer : TypeModel {
     if(obj.GetType()!=typeof(myth.LivenessChangeProto))
       TypeModel.ThrowUnexpectedSubtype(typeof(myth.LivenessChangeProto), obj.GetType());
     int liveness = obj.liveness;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(liveness, writer);
     int type = obj.type;
     // All three fields are always written. A receiver gets explicit zeros rather than missing
     // fields.
-    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(type, writer);
     int value = obj.value;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
     ProtoBuf.ProtoWriter.WriteInt32(value, writer);
     ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }

@@ -127,12 +127,12 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
         if ((object)obj.GetType() != typeof(global::myth.CardDrawActivityProto))
             ThrowUnexpectedSubtype(typeof(global::myth.CardDrawActivityProto), obj.GetType());
         var cardDrawId = obj.cardDrawId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(cardDrawId, writer);
         var priority = obj.priority;
         // priority 5 encodes as header (2 << 3) | 0 = 0x10 followed by 0x05. A negative Int32 is
         // sign-extended and takes 10 bytes as a varint.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(priority, writer);
         var discountInfo = obj.discountInfo;
         if (discountInfo != null)
@@ -210,13 +210,13 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
         if ((object)obj.GetType() != typeof(global::myth.CardDrawDiscountProto))
             ThrowUnexpectedSubtype(typeof(global::myth.CardDrawDiscountProto), obj.GetType());
         var discountId = obj.discountId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(discountId, writer);
         var startTime = obj.startTime;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(startTime, writer);
         var endTime = obj.endTime;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(endTime, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -271,10 +271,10 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
             }
         }
         var startTime = obj.startTime;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(startTime, writer);
         var endTime = obj.endTime;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(endTime, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -326,10 +326,10 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
         if ((object)obj.GetType() != typeof(global::myth.CardDrawAddCardItemProto))
             ThrowUnexpectedSubtype(typeof(global::myth.CardDrawAddCardItemProto), obj.GetType());
         var cardId = obj.cardId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(cardId, writer);
         var type = obj.type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(type, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -451,7 +451,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
         if ((object)obj.GetType() != typeof(global::myth.StageActivityProto))
             ThrowUnexpectedSubtype(typeof(global::myth.StageActivityProto), obj.GetType());
         var stageId = obj.stageId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(stageId, writer);
         var cardDropMultipleInfo = obj.cardDropMultipleInfo;
         if (cardDropMultipleInfo != null)
@@ -520,13 +520,13 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
         if ((object)obj.GetType() != typeof(global::myth.StageCardDropMultipleProto))
             ThrowUnexpectedSubtype(typeof(global::myth.StageCardDropMultipleProto), obj.GetType());
         var multiple = obj.multiple;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(multiple, writer);
         var startTime = obj.startTime;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(startTime, writer);
         var endTime = obj.endTime;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(endTime, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }

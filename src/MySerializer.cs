@@ -21,7 +21,7 @@ public sealed partial class MySerializer : TypeModel
         // members would be silently dropped on the wire.
         if (instance.GetType() != typeof(IntValueProto)) ThrowUnexpectedSubtype(typeof(IntValueProto), instance.GetType());
         int value10 = instance.value;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(value10, dest);
         // Unknown fields kept from an earlier read are written after the known ones. A peer with a
         // newer schema therefore gets them back unchanged.
@@ -66,7 +66,7 @@ public sealed partial class MySerializer : TypeModel
     {
         if (instance.GetType() != typeof(LongValueProto)) ThrowUnexpectedSubtype(typeof(LongValueProto), instance.GetType());
         long value23 = instance.value;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(value23, dest);
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
@@ -98,7 +98,7 @@ public sealed partial class MySerializer : TypeModel
     {
         if (instance.GetType() != typeof(BoolValueProto)) ThrowUnexpectedSubtype(typeof(BoolValueProto), instance.GetType());
         bool value36 = instance.value;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // A bool is written as a varint, 0 or 1.
         ProtoWriter.WriteBoolean(value36, dest);
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -170,7 +170,7 @@ public sealed partial class MySerializer : TypeModel
     {
         if (instance.GetType() != typeof(IntStringProto)) ThrowUnexpectedSubtype(typeof(IntStringProto), instance.GetType());
         int intValue63 = instance.intValue;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(intValue63, dest);
         string stringValue63 = instance.stringValue;
         if (stringValue63 != null)
@@ -226,7 +226,7 @@ public sealed partial class MySerializer : TypeModel
                 int loopVariable = list94[nn94];
                 {
                     int next = loopVariable;
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     // A negative int32 is sign-extended to 64 bits as a varint. So -1 takes 10
                     // bytes on the wire, not 4.
                     ProtoWriter.WriteInt32(next, dest);
@@ -269,7 +269,7 @@ public sealed partial class MySerializer : TypeModel
                         // Packed form: varints are read until the block's declared length is used
                         // up. An empty block adds nothing.
                         SubItemToken in95 = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source)) list95.Add(source.ReadInt32());
+                        while (ProtoReader.HasSubValue(WireType.Variant, source)) list95.Add(source.ReadInt32());
                         ProtoReader.EndSubItem(in95, source);
                     }
                     continue;
@@ -291,10 +291,10 @@ public sealed partial class MySerializer : TypeModel
     {
         if (instance.GetType() != typeof(VariableValueProto)) ThrowUnexpectedSubtype(typeof(VariableValueProto), instance.GetType());
         int id105 = instance.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(id105, dest);
         long value105 = instance.value;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt64(value105, dest);
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
@@ -446,7 +446,7 @@ public sealed partial class MySerializer : TypeModel
         int job141 = instance.job;
         if (job141 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(job141, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -486,7 +486,7 @@ public sealed partial class MySerializer : TypeModel
     {
         if (instance.GetType() != typeof(EnterGameRetProto)) ThrowUnexpectedSubtype(typeof(EnterGameRetProto), instance.GetType());
         int result179 = instance.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(result179, dest);
         string errmsg179 = instance.errmsg;
         if (errmsg179 != null)

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace myth
+{
+    public class BaseTargetsProto : Extensible
+    {
+        public List<BaseTargetProto> targets = new List<BaseTargetProto>();
+        public long targetsCreateTime;
+    }
+}

@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class BeAddFriendNoteProto : Extensible
+    {
+        public int id;
+        public string name;
+    }
+}

@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class BoolValueProto : Extensible
+    {
+        public bool value;
+    }
+}

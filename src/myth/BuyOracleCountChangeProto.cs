@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class BuyOracleCountChangeProto : Extensible
+    {
+        public int buyOracleCount;
+        public int lastBuyOracleDay;
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace myth
+{
+    public class CardDrawActivitiesProto : Extensible
+    {
+        public List<CardDrawActivityProto> cardDrawActivities = new List<CardDrawActivityProto>();
+    }
+}

@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class CardDrawAddCardItemProto : Extensible
+    {
+        public int cardId;
+        public int type;
+    }
+}

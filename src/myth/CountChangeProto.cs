@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class CountChangeProto : Extensible
+    {
+        public int count;
+        public int lastday;
+    }
+}

@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class EnterStageProto : Extensible
+    {
+        public int stageId;
+        public bool isBigStage;
+        public int helper;
+    }
+}

@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class IntStringProto : Extensible
+    {
+        public int intValue;
+        public string stringValue;
+    }
+}

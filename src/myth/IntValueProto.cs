@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class IntValueProto : Extensible
+    {
+        public int value;
+    }
+}

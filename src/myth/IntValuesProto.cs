@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace myth
+{
+    public class IntValuesProto : Extensible
+    {
+        public List<int> values = new List<int>();
+    }
+}

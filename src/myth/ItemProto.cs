@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class ItemProto : Extensible
+    {
+        public int id;
+        public int num;
+    }
+}

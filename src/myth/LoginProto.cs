@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class LoginProto : Extensible
+    {
+        public string loginsession;
+    }
+}

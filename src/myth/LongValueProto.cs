@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class LongValueProto : Extensible
+    {
+        public long value;
+    }
+}

@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class MailNumProto : Extensible
+    {
+        public int totalNum;
+        public int unreadNum;
+    }
+}

@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class MineIncomeProto : Extensible
+    {
+        public int silver;
+        public long startTime;
+    }
+}

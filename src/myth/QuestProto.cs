@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class QuestProto : Extensible
+    {
+        public int questId;
+        public bool finished;
+    }
+}

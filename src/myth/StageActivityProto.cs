@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class StageActivityProto : Extensible
+    {
+        public int stageId;
+        public StageCardDropMultipleProto cardDropMultipleInfo;
+        public StageHalfEnergyProto halfEnergyInfo;
+    }
+}

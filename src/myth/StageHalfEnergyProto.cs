@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class StageHalfEnergyProto : Extensible
+    {
+        public long startTime;
+        public long endTime;
+    }
+}

@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class StartSkillProto : Extensible
+    {
+        public int actorId;
+        public int skillId;
+    }
+}

@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class StringValueProto : Extensible
+    {
+        public string value;
+    }
+}

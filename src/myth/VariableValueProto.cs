@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace myth
+{
+    public class VariableValueProto : Extensible
+    {
+        public int id;
+        public long value;
+    }
+}

@@ -19,9 +19,14 @@ internal static class Wire
         return Convert.ToHexString(stream.ToArray());
     }
 
+    public static object ReadAs(Type type, string hex, object existing = null)
+    {
+        return Model.Deserialize(new MemoryStream(Convert.FromHexString(hex)), existing, type);
+    }
+
     public static T Read<T>(string hex, T existing = null) where T : class
     {
-        return (T)Model.Deserialize(new MemoryStream(Convert.FromHexString(hex)), existing, typeof(T));
+        return (T)ReadAs(typeof(T), hex, existing);
     }
 
     /// <summary>Every member set to a value of its own: lists get two entries, nested messages are filled too.</summary>

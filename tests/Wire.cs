@@ -39,7 +39,7 @@ internal static class Wire
 
     private static object Value(Type type)
     {
-        int n = ++next;
+        int n = System.Threading.Interlocked.Increment(ref next);
         if (type == typeof(int)) return n;
         if (type == typeof(long)) return n * 10000000000L;
         if (type == typeof(bool)) return true;

@@ -210,7 +210,7 @@ public sealed partial class MySerializer : TypeModel {
 			}
 			{
 				List<global::myth.OccupyItemProto> list0 = instance.capes;
-				if(list0 == null) list0 = new List<global::myth.OccupyItemProto>();
+				if(list0 == null) list0 = instance.capes = new List<global::myth.OccupyItemProto>();
 				// The current field number is kept so the loop below can consume a run of
 				// consecutive field-2 entries in one pass. Entries separated by other fields come
 				// back through case 2 again.

@@ -237,7 +237,7 @@ public sealed partial class MySerializer : TypeModel {
                 }
                 var battleMessages = value.battleMessages;
                 if (battleMessages == null) {
-                    battleMessages = new List<myth.BattleMessageProto>();
+                    battleMessages = value.battleMessages = new List<myth.BattleMessageProto>();
                 }
                 // The field number is captured so the inner loop keeps consuming consecutive
                 // entries of this same repeated field.
@@ -311,7 +311,7 @@ public sealed partial class MySerializer : TypeModel {
                 }
                 var battleActions = value.battleActions;
                 if (battleActions == null) {
-                    battleActions = new List<myth.BattleActionProto>();
+                    battleActions = value.battleActions = new List<myth.BattleActionProto>();
                 }
                 // Consecutive field 2 entries are consumed in one pass. Entries separated by other
                 // fields re-enter this branch later.
@@ -400,7 +400,7 @@ public sealed partial class MySerializer : TypeModel {
                 }
                 var fighters = value.fighters;
                 if (fighters == null) {
-                    fighters = new List<myth.FighterProto>();
+                    fighters = value.fighters = new List<myth.FighterProto>();
                 }
                 int fieldNumber = reader.FieldNumber;
                 do {
@@ -417,7 +417,7 @@ public sealed partial class MySerializer : TypeModel {
                 }
                 var changeCards = value.changeCards;
                 if (changeCards == null) {
-                    changeCards = new List<myth.ChangeCardProto>();
+                    changeCards = value.changeCards = new List<myth.ChangeCardProto>();
                 }
                 int fieldNumber = reader.FieldNumber;
                 do {
@@ -434,7 +434,7 @@ public sealed partial class MySerializer : TypeModel {
                 }
                 var battleRounds = value.battleRounds;
                 if (battleRounds == null) {
-                    battleRounds = new List<myth.BattleRoundProto>();
+                    battleRounds = value.battleRounds = new List<myth.BattleRoundProto>();
                 }
                 int fieldNumber = reader.FieldNumber;
                 do {

@@ -77,10 +77,9 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                 case 1:
                     if (instance == null) { instance = new myth.ItemsProto(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     var oldItems = instance.items;
-                    // When items is null, the entries land in a fresh local list that is never
-                    // assigned back to instance.items. Reading only fills items if the object
-                    // already holds a list.
-                    if (oldItems == null) { oldItems = new System.Collections.Generic.List<myth.ItemProto>(); }
+                    // When items is null, a fresh list is created and stored on instance.items
+                    // before the entries are added.
+                    if (oldItems == null) { oldItems = instance.items = new System.Collections.Generic.List<myth.ItemProto>(); }
                     // The field number is captured here, because TryReadFieldHeader must compare
                     // the next header against this field, not against whatever the reader holds
                     // after the nested reads.
@@ -232,9 +231,9 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                 case 1:
                     if (instance == null) { instance = new myth.RewardProto(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     var oldItems = instance.items;
-                    // As with the other lists, a null items list is not replaced on the instance,
-                    // so the entries read here are not kept on the object.
-                    if (oldItems == null) { oldItems = new System.Collections.Generic.List<myth.RewardItemProto>(); }
+                    // As with the other lists, a null items list is replaced on the instance by a
+                    // fresh one, so the entries read here are kept on the object.
+                    if (oldItems == null) { oldItems = instance.items = new System.Collections.Generic.List<myth.RewardItemProto>(); }
                     int num = source.FieldNumber;
                     do
                     {
@@ -359,7 +358,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                 case 1:
                     if (instance == null) { instance = new myth.CardsProto(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     var oldItems = instance.cards;
-                    if (oldItems == null) { oldItems = new System.Collections.Generic.List<myth.CardProto>(); }
+                    if (oldItems == null) { oldItems = instance.cards = new System.Collections.Generic.List<myth.CardProto>(); }
                     int num = source.FieldNumber;
                     do
                     {
@@ -437,7 +436,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                 case 4:
                     if (instance == null) { instance = new myth.StagesProto(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     var oldItems = instance.lastBigStages;
-                    if (oldItems == null) { oldItems = new System.Collections.Generic.List<myth.VariableValueProto>(); }
+                    if (oldItems == null) { oldItems = instance.lastBigStages = new System.Collections.Generic.List<myth.VariableValueProto>(); }
                     int num = source.FieldNumber;
                     do
                     {
@@ -542,7 +541,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                 case 4:
                     if (instance == null) { instance = new myth.StageStateProto(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
                     var oldItems = instance.currentBattleEnemies;
-                    if (oldItems == null) { oldItems = new System.Collections.Generic.List<myth.StageBattleEnemyProto>(); }
+                    if (oldItems == null) { oldItems = instance.currentBattleEnemies = new System.Collections.Generic.List<myth.StageBattleEnemyProto>(); }
                     int num = source.FieldNumber;
                     do
                     {

@@ -480,13 +480,11 @@ public sealed partial class MySerializer : TypeModel
                     }
                     {
                         // The existing list is reused so that entries spread across the stream add
-                        // up. A new list is created only when none exists. That new list is never
-                        // stored back on value, so the entries read into it do not reach the
-                        // returned object.
+                        // up. A new list is created, and stored on value, only when none exists.
                         global::System.Collections.Generic.List<myth.BriefPlayerProto> concerns = value.concerns;
                         if (concerns == null)
                         {
-                            concerns = new System.Collections.Generic.List<myth.BriefPlayerProto>();
+                            concerns = value.concerns = new System.Collections.Generic.List<myth.BriefPlayerProto>();
                         }
                         // Saving the current field number lets TryReadFieldHeader keep consuming
                         // repeated entries while the next header matches. When the next header

@@ -148,7 +148,7 @@ public sealed partial class MySerializer : TypeModel
                 bool flag2 = mailBriefs == null;
                 if (flag2)
                 {
-                    mailBriefs = new List<MailBriefProto>();
+                    mailBriefs = instance.mailBriefs = new List<MailBriefProto>();
                 }
                 // Consecutive entries with the same field number are consumed here in one pass.
                 // Entries separated by other fields re-enter this branch on a later loop turn.
@@ -869,7 +869,7 @@ public sealed partial class MySerializer : TypeModel
                                             bool flag13 = list == null;
                                             if (flag13)
                                             {
-                                                list = new List<VariableValueProto>();
+                                                list = instance.exchangeItems = new List<VariableValueProto>();
                                             }
                                             // Reads a run of consecutive field 8 entries. Each one
                                             // starts from a null seed so items stay separate.
@@ -1065,7 +1065,7 @@ public sealed partial class MySerializer : TypeModel
                     bool flag3 = list == null;
                     if (flag3)
                     {
-                        list = new List<NormalActivityItemProto>();
+                        list = instance.items = new List<NormalActivityItemProto>();
                     }
                     // Consumes consecutive field 2 entries in one pass. Every entry is read into a
                     // new NormalActivityItemProto.

@@ -166,7 +166,7 @@ public sealed partial class MySerializer : TypeModel {
       // object accumulates entries rather than replacing them.
       List<myth.NormalActivityProto> activities = obj.activities;
       if(activities==null) {
-        activities = new List<myth.NormalActivityProto>();
+        activities = obj.activities = new List<myth.NormalActivityProto>();
       }
       int fieldNumber = reader.FieldNumber;
       // TryReadFieldHeader only consumes the next header if it carries the same field number. A
@@ -235,7 +235,7 @@ public sealed partial class MySerializer : TypeModel {
         }
         List<int> foodCardInstIds = obj.foodCardInstIds;
         if(foodCardInstIds==null) {
-          foodCardInstIds = new List<int>();
+          foodCardInstIds = obj.foodCardInstIds = new List<int>();
         }
         // Field 2 may arrive in either wire form. Each element can be its own varint with its own
         // header (unpacked), or all elements can sit in one length-delimited block (packed). The
@@ -476,7 +476,7 @@ public sealed partial class MySerializer : TypeModel {
       }
       List<myth.QuestProto> quests = obj.quests;
       if(quests==null) {
-        quests = new List<myth.QuestProto>();
+        quests = obj.quests = new List<myth.QuestProto>();
       }
       int fieldNumber = reader.FieldNumber;
       do {

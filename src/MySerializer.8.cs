@@ -47,7 +47,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
                 // NoteObject registers the new instance with the reader right after creation,
                 // before any field is read into it.
                 if (obj == null) { obj = new global::myth.CardDrawedProto(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                var field = obj.cards ?? new global::System.Collections.Generic.List<myth.VariableValueProto>();
+                var field = obj.cards ?? (obj.cards = new global::System.Collections.Generic.List<myth.VariableValueProto>());
                 int fieldNumber = reader.FieldNumber;
                 // This loop consumes a run of consecutive field 1 entries in one pass. A field 1
                 // entry that comes later, after some other field, enters case 1 again.
@@ -102,7 +102,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
             {
             case 1:
                 if (obj == null) { obj = new global::myth.CardDrawActivitiesProto(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                var field = obj.cardDrawActivities ?? new global::System.Collections.Generic.List<myth.CardDrawActivityProto>();
+                var field = obj.cardDrawActivities ?? (obj.cardDrawActivities = new global::System.Collections.Generic.List<myth.CardDrawActivityProto>());
                 int fieldNumber = reader.FieldNumber;
                 do
                 {
@@ -291,7 +291,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
             {
             case 1:
                 if (obj == null) { obj = new global::myth.CardDrawAddCardProto(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                var field = obj.cardItems ?? new global::System.Collections.Generic.List<myth.CardDrawAddCardItemProto>();
+                var field = obj.cardItems ?? (obj.cardItems = new global::System.Collections.Generic.List<myth.CardDrawAddCardItemProto>());
                 int fieldNumber = reader.FieldNumber;
                 do
                 {
@@ -408,7 +408,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
             {
             case 1:
                 if (obj == null) { obj = new global::myth.StageActivitiesProto(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                var field = obj.stageActivities ?? new global::System.Collections.Generic.List<myth.StageActivityProto>();
+                var field = obj.stageActivities ?? (obj.stageActivities = new global::System.Collections.Generic.List<myth.StageActivityProto>());
                 int fieldNumber = reader.FieldNumber;
                 do
                 {

@@ -122,7 +122,7 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.TargetSandboxProto();
             ProtoReader.NoteObject(instance, source);
           }
-          var val         = instance.slots ?? new List<myth.TargetSandboxSlotProto>();
+          var val         = instance.slots ?? (instance.slots = new List<myth.TargetSandboxSlotProto>());
           var fieldNumber = source.FieldNumber;
           // Reads a run of adjacent field-1 entries in one pass. An entry that comes after a
           // different field starts a new run here.
@@ -414,7 +414,7 @@ public sealed partial class MySerializer : TypeModel {
           instance = new myth.HegemonyTargetsProto();
           ProtoReader.NoteObject(instance, source);
         }
-        var val         = instance.targets ?? new List<myth.HegemonyTargetProto>();
+        var val         = instance.targets ?? (instance.targets = new List<myth.HegemonyTargetProto>());
         var fieldNumber = source.FieldNumber;
         do {
           var subToken = ProtoReader.StartSubItem(source);
@@ -688,7 +688,7 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.BaseTargetsProto();
             ProtoReader.NoteObject(instance, source);
           }
-          var val         = instance.targets ?? new List<myth.BaseTargetProto>();
+          var val         = instance.targets ?? (instance.targets = new List<myth.BaseTargetProto>());
           var fieldNumber = source.FieldNumber;
           do {
             var subToken = ProtoReader.StartSubItem(source);

@@ -251,7 +251,7 @@ public sealed partial class MySerializer : TypeModel
                 case 1:
                     if (instance == null) ProtoReader.NoteObject(instance = new IntValuesProto(), source);
                     List<int> list95 = instance.values;
-                    list95 = (list95 ?? new List<int>());
+                    list95 = (list95 ?? (instance.values = new List<int>()));
                     // Unpacked form: this value's header is already read. TryReadFieldHeader then
                     // takes further field-1 headers that follow directly, so a run such as 1,1,1
                     // is handled in one pass.
@@ -368,7 +368,7 @@ public sealed partial class MySerializer : TypeModel
                 case 1:
                     if (instance == null) ProtoReader.NoteObject(instance = new VariableValuesProto(), source);
                     List<VariableValueProto> list112 = instance.values;
-                    list112 = (list112 ?? new List<VariableValueProto>());
+                    list112 = (list112 ?? (instance.values = new List<VariableValueProto>()));
                     int fieldNumber = source.FieldNumber;
                     do
                     {

@@ -1,3 +1,7 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
 using myth;
 using Xunit;
 
@@ -227,5 +231,22 @@ public class JobTests
         Assert.Equal(2, reward.items.Count);
         Assert.Same(kept, reward.items[0]);
         Assert.Equal(2, reward.items[1].id);
+    }
+
+    [Fact]
+    public void MergeIntoAMessageWhoseListIsNull()
+    {
+        foreach (Type type in typeof(MailProto).Assembly.GetTypes())
+        {
+            FieldInfo[] lists = type.GetFields().Where(f => typeof(IList).IsAssignableFrom(f.FieldType)).ToArray();
+            if (lists.Length == 0) continue;
+            object message = Wire.Fill(type);
+            object held = Activator.CreateInstance(type);
+            foreach (FieldInfo list in lists) list.SetValue(held, null);
+
+            Wire.ReadAs(type, Wire.Hex(message), held);
+
+            Assert.Equal(Wire.Dump(message), Wire.Dump(held));
+        }
     }
 }

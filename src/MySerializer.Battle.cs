@@ -2,7 +2,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
 using System.Collections.Generic;
-using System.Security;
 public sealed partial class MySerializer : TypeModel {
     /// <summary>
     /// Reads one fighter. Each field is created on first use so that an empty body still yields a

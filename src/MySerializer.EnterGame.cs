@@ -148,13 +148,11 @@ public sealed partial class MySerializer : TypeModel
       ProtoWriter.WriteFieldHeader(30, WireType.Variant, dest);
       ProtoWriter.WriteInt32(buyEnergyCount, dest);
     }
-    // The local name differs from the member, but the value comes from lastBuyEnergyDay and goes
-    // out as field 31.
-    int buyEnergyDay = obj.lastBuyEnergyDay;
-    if (buyEnergyDay != 0)
+    int lastBuyEnergyDay = obj.lastBuyEnergyDay;
+    if (lastBuyEnergyDay != 0)
     {
       ProtoWriter.WriteFieldHeader(31, WireType.Variant, dest);
-      ProtoWriter.WriteInt32(buyEnergyDay, dest);
+      ProtoWriter.WriteInt32(lastBuyEnergyDay, dest);
     }
     // Both timestamps are 64-bit and sent only when nonzero; a zero time is indistinguishable from
     // an absent one on the wire.
@@ -164,11 +162,11 @@ public sealed partial class MySerializer : TypeModel
       ProtoWriter.WriteFieldHeader(35, WireType.Variant, dest);
       ProtoWriter.WriteInt64(currentTime, dest);
     }
-    long endTalkTime = obj.endForbidTalkTime;
-    if (endTalkTime != 0L)
+    long endForbidTalkTime = obj.endForbidTalkTime;
+    if (endForbidTalkTime != 0L)
     {
       ProtoWriter.WriteFieldHeader(36, WireType.Variant, dest);
-      ProtoWriter.WriteInt64(endTalkTime, dest);
+      ProtoWriter.WriteInt64(endForbidTalkTime, dest);
     }
     int refreshHegemonyCount = obj.refreshHegemonyCount;
     if (refreshHegemonyCount != 0)

@@ -44,10 +44,10 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
         // Only the exact type is handled. A subclass would lose its extra members on the wire, so
         // it throws instead of writing a partial object.
         if ((object)obj.GetType() != (object)typeof(myth.ItemsProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.ItemsProto), obj.GetType());
-        var oldItems = obj.items;
-        if (oldItems != null)
+        var items = obj.items;
+        if (items != null)
         {
-            using (var iter = ((System.Collections.Generic.List<myth.ItemProto>)oldItems).GetEnumerator())
+            using (var iter = items.GetEnumerator())
             { while (iter.MoveNext()) { var tmp = iter.Current;
                 // The header must come before StartSubItem, because the sub-item's length prefix
                 // follows the header.
@@ -111,28 +111,28 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     private static void WriteRewardItemProto(myth.RewardItemProto obj, ProtoBuf.ProtoWriter dest)
     {
         if ((object)obj.GetType() != (object)typeof(myth.RewardItemProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.RewardItemProto), obj.GetType());
-        int num = obj.type;
+        int type = obj.type;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num, dest);
-        int num2 = obj.id;
+        ProtoBuf.ProtoWriter.WriteInt32(type, dest);
+        int id = obj.id;
         // Skipping 0 keeps the message short. For example, a reward with type 2, id 0, level 0 and
         // num 5 writes only fields 1 and 4.
-        if (num2 != 0)
+        if (id != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(id, dest);
         }
-        int num3 = obj.level;
-        if (num3 != 0)
+        int level = obj.level;
+        if (level != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(level, dest);
         }
-        int num4 = obj.num;
-        if (num4 != 0)
+        int num = obj.num;
+        if (num != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -180,10 +180,10 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     private static void WriteRewardProto(myth.RewardProto obj, ProtoBuf.ProtoWriter dest)
     {
         if ((object)obj.GetType() != (object)typeof(myth.RewardProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.RewardProto), obj.GetType());
-        var oldItems = obj.items;
-        if (oldItems != null)
+        var items = obj.items;
+        if (items != null)
         {
-            using (var iter = ((System.Collections.Generic.List<myth.RewardItemProto>)oldItems).GetEnumerator())
+            using (var iter = items.GetEnumerator())
             { while (iter.MoveNext()) { var tmp = iter.Current;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token;
@@ -191,29 +191,29 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                 WriteRewardItemProto(tmp, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);} }
         }
-        int num = obj.experience;
-        if (num != 0)
+        int experience = obj.experience;
+        if (experience != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(experience, dest);
         }
-        int num2 = obj.silver;
-        if (num2 != 0)
+        int silver = obj.silver;
+        if (silver != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(silver, dest);
         }
-        int num3 = obj.gold;
-        if (num3 != 0)
+        int gold = obj.gold;
+        if (gold != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(gold, dest);
         }
-        int num4 = obj.energy;
-        if (num4 != 0)
+        int energy = obj.energy;
+        if (energy != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(energy, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -276,20 +276,20 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     private static void WriteCardProto(myth.CardProto obj, ProtoBuf.ProtoWriter dest)
     {
         if ((object)obj.GetType() != (object)typeof(myth.CardProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.CardProto), obj.GetType());
-        int num = obj.id;
+        int id = obj.id;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num, dest);
-        int num2 = obj.instId;
+        ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+        int instId = obj.instId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
-        int num3 = obj.level;
+        ProtoBuf.ProtoWriter.WriteInt32(instId, dest);
+        int level = obj.level;
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
-        int num4 = obj.experience;
-        if (num4 != 0)
+        ProtoBuf.ProtoWriter.WriteInt32(level, dest);
+        int experience = obj.experience;
+        if (experience != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(experience, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -332,10 +332,10 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     private static void WriteCardsProto(myth.CardsProto obj, ProtoBuf.ProtoWriter dest)
     {
         if ((object)obj.GetType() != (object)typeof(myth.CardsProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.CardsProto), obj.GetType());
-        var oldItems = obj.cards;
-        if (oldItems != null)
+        var cards = obj.cards;
+        if (cards != null)
         {
-            using (var iter = ((System.Collections.Generic.List<myth.CardProto>)oldItems).GetEnumerator())
+            using (var iter = cards.GetEnumerator())
             { while (iter.MoveNext()) { var tmp = iter.Current;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token;
@@ -343,9 +343,9 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                 WriteCardProto(tmp, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);} }
         }
-        int num = obj.nextCardInstId;
+        int nextCardInstId = obj.nextCardInstId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(nextCardInstId, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static myth.CardsProto ReadCardsProto(myth.CardsProto instance, ProtoBuf.ProtoReader source)
@@ -389,22 +389,22 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     private static void WriteStagesProto(myth.StagesProto obj, ProtoBuf.ProtoWriter dest)
     {
         if ((object)obj.GetType() != (object)typeof(myth.StagesProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.StagesProto), obj.GetType());
-        int num = obj.currentNormalStageId;
+        int currentNormalStageId = obj.currentNormalStageId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num, dest);
-        int num2 = obj.currentBigStageId;
+        ProtoBuf.ProtoWriter.WriteInt32(currentNormalStageId, dest);
+        int currentBigStageId = obj.currentBigStageId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
-        int num3 = obj.lastBigStageDay;
-        if (num3 != 0)
+        ProtoBuf.ProtoWriter.WriteInt32(currentBigStageId, dest);
+        int lastBigStageDay = obj.lastBigStageDay;
+        if (lastBigStageDay != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(lastBigStageDay, dest);
         }
-        var oldItems = obj.lastBigStages;
-        if (oldItems != null)
+        var lastBigStages = obj.lastBigStages;
+        if (lastBigStages != null)
         {
-            using (var iter = ((System.Collections.Generic.List<myth.VariableValueProto>)oldItems).GetEnumerator())
+            using (var iter = lastBigStages.GetEnumerator())
             { while (iter.MoveNext()) { var tmp = iter.Current;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token;
@@ -463,22 +463,22 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     private static void WriteStageStateProto(myth.StageStateProto obj, ProtoBuf.ProtoWriter dest)
     {
         if ((object)obj.GetType() != (object)typeof(myth.StageStateProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.StageStateProto), obj.GetType());
-        int num = obj.stageId;
+        int stageId = obj.stageId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num, dest);
-        int num2 = obj.stageType;
+        ProtoBuf.ProtoWriter.WriteInt32(stageId, dest);
+        int stageType = obj.stageType;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
-        int num3 = obj.currentBattleId;
-        if (num3 != 0)
+        ProtoBuf.ProtoWriter.WriteInt32(stageType, dest);
+        int currentBattleId = obj.currentBattleId;
+        if (currentBattleId != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(currentBattleId, dest);
         }
-        var oldItems = obj.currentBattleEnemies;
-        if (oldItems != null)
+        var currentBattleEnemies = obj.currentBattleEnemies;
+        if (currentBattleEnemies != null)
         {
-            using (var iter = ((System.Collections.Generic.List<myth.StageBattleEnemyProto>)oldItems).GetEnumerator())
+            using (var iter = currentBattleEnemies.GetEnumerator())
             { while (iter.MoveNext()) { var tmp = iter.Current;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token;
@@ -487,11 +487,11 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);} }
         }
         // A false needRevive is left out. It reads back as false because bool defaults to false.
-        bool flag = obj.needRevive;
-        if (flag)
+        bool needRevive = obj.needRevive;
+        if (needRevive)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(needRevive, dest);
         }
         var box = obj.box;
         if (box != null)
@@ -591,20 +591,20 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     private static void WriteStageBattleEnemyProto(myth.StageBattleEnemyProto obj, ProtoBuf.ProtoWriter dest)
     {
         if ((object)obj.GetType() != (object)typeof(myth.StageBattleEnemyProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.StageBattleEnemyProto), obj.GetType());
-        int num = obj.slotId;
+        int slotId = obj.slotId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num, dest);
-        int num2 = obj.cardId;
+        ProtoBuf.ProtoWriter.WriteInt32(slotId, dest);
+        int cardId = obj.cardId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
-        int num3 = obj.level;
+        ProtoBuf.ProtoWriter.WriteInt32(cardId, dest);
+        int level = obj.level;
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
-        bool flag = obj.isBoss;
-        if (flag)
+        ProtoBuf.ProtoWriter.WriteInt32(level, dest);
+        bool isBoss = obj.isBoss;
+        if (isBoss)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(isBoss, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }

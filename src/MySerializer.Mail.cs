@@ -770,12 +770,12 @@ public sealed partial class MySerializer : TypeModel
             ProtoWriter.EndSubItem(token, writer);
         }
         // value1 goes to field 6 and value2 to field 7. Zero is never sent for either.
-        int value = inst.value1;
-        bool flag6 = value != 0;
+        int value1 = inst.value1;
+        bool flag6 = value1 != 0;
         if (flag6)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-            ProtoWriter.WriteInt32(value, writer);
+            ProtoWriter.WriteInt32(value1, writer);
         }
         int value2 = inst.value2;
         bool flag7 = value2 != 0;

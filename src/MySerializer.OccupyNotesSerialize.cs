@@ -147,20 +147,20 @@ public sealed partial class MySerializer : TypeModel {
 		// so it is rejected by throwing.
 		if(instance.GetType() != typeof(global::myth.OccupyProto)) TypeModel.ThrowUnexpectedSubtype(typeof(global::myth.OccupyProto), instance.GetType());
 		{
-			global::myth.OccupyItemProto tmp0 = instance.king;
+			global::myth.OccupyItemProto king = instance.king;
 			// A null king is omitted entirely; the reader then leaves king at whatever the target
 			// instance already held.
-			if(tmp0 != null){
+			if(king != null){
 				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-				SubItemToken token0 = ProtoWriter.StartSubItem(tmp0, dest);
-				WriteOccupyItemProto(tmp0, dest);
+				SubItemToken token0 = ProtoWriter.StartSubItem(king, dest);
+				WriteOccupyItemProto(king, dest);
 				ProtoWriter.EndSubItem(token0, dest);
 			}
 		}
 		{
-			List<global::myth.OccupyItemProto> tmp1 = instance.capes;
-			if(tmp1 != null){
-				List<global::myth.OccupyItemProto> list = tmp1;
+			List<global::myth.OccupyItemProto> capes = instance.capes;
+			if(capes != null){
+				List<global::myth.OccupyItemProto> list = capes;
 				// Captures are not packed. Each element gets its own field-2 header and length
 				// prefix, so three capes produce three separate field-2 entries.
 				foreach (var obj in list) {
@@ -252,13 +252,13 @@ public sealed partial class MySerializer : TypeModel {
 	/// </summary>
 	private static void WriteMineIncomeProto(global::myth.MineIncomeProto instance, ProtoWriter dest) {
 		if(instance.GetType() != typeof(global::myth.MineIncomeProto)) TypeModel.ThrowUnexpectedSubtype(typeof(global::myth.MineIncomeProto), instance.GetType());
-		int tmp0 = instance.silver;
+		int silver = instance.silver;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		ProtoWriter.WriteInt32(tmp0, dest);
-		long tmp1 = instance.startTime;
+		ProtoWriter.WriteInt32(silver, dest);
+		long startTime = instance.startTime;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		// Written as a 64-bit varint to match ReadInt64 on the reading side.
-		ProtoWriter.WriteInt64(tmp1, dest);
+		ProtoWriter.WriteInt64(startTime, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 	private static global::myth.MineIncomeProto ReadMineIncomeProto(global::myth.MineIncomeProto instance, ProtoReader source) {
@@ -312,14 +312,14 @@ public sealed partial class MySerializer : TypeModel {
 	/// </summary>
 	private static void WriteNoteProto(global::myth.NoteProto instance, ProtoWriter dest) {
 		if(instance.GetType() != typeof(global::myth.NoteProto)) TypeModel.ThrowUnexpectedSubtype(typeof(global::myth.NoteProto), instance.GetType());
-		int tmp0 = instance.type;
+		int type = instance.type;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		ProtoWriter.WriteInt32(tmp0, dest);
+		ProtoWriter.WriteInt32(type, dest);
 		{
-			byte[] tmp1 = instance.data;
-			if(tmp1 != null){
+			byte[] data = instance.data;
+			if(data != null){
 				ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-				ProtoWriter.WriteBytes(tmp1, dest);
+				ProtoWriter.WriteBytes(data, dest);
 			}
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -380,14 +380,14 @@ public sealed partial class MySerializer : TypeModel {
 	/// </summary>
 	private static void WriteBeAddFriendNoteProto(global::myth.BeAddFriendNoteProto instance, ProtoWriter dest) {
 		if(instance.GetType() != typeof(global::myth.BeAddFriendNoteProto)) TypeModel.ThrowUnexpectedSubtype(typeof(global::myth.BeAddFriendNoteProto), instance.GetType());
-		int tmp0 = instance.id;
+		int id = instance.id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		ProtoWriter.WriteInt32(tmp0, dest);
+		ProtoWriter.WriteInt32(id, dest);
 		{
-			string tmp1 = instance.name;
-			if(tmp1 != null){
+			string name = instance.name;
+			if(name != null){
 				ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-				ProtoWriter.WriteString(tmp1, dest);
+				ProtoWriter.WriteString(name, dest);
 			}
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -447,12 +447,12 @@ public sealed partial class MySerializer : TypeModel {
 	/// </summary>
 	private static void WriteStartSkillProto(global::myth.StartSkillProto instance, ProtoWriter dest) {
 		if(instance.GetType() != typeof(global::myth.StartSkillProto)) TypeModel.ThrowUnexpectedSubtype(typeof(global::myth.StartSkillProto), instance.GetType());
-		int tmp0 = instance.actorId;
+		int actorId = instance.actorId;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		ProtoWriter.WriteInt32(tmp0, dest);
-		int tmp1 = instance.skillId;
+		ProtoWriter.WriteInt32(actorId, dest);
+		int skillId = instance.skillId;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-		ProtoWriter.WriteInt32(tmp1, dest);
+		ProtoWriter.WriteInt32(skillId, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
 	private static global::myth.StartSkillProto ReadStartSkillProto(global::myth.StartSkillProto instance, ProtoReader source) {
@@ -511,43 +511,43 @@ public sealed partial class MySerializer : TypeModel {
 		//	optional int32 hitPoint = 7 [default = 0]
 		//	optional RewardItemProto reward = 8
 		if(instance.GetType() != typeof(global::myth.BeEffectProto)) TypeModel.ThrowUnexpectedSubtype(typeof(global::myth.BeEffectProto), instance.GetType());
-		int tmp0 = instance.actorId;
+		int actorId = instance.actorId;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		ProtoWriter.WriteInt32(tmp0, dest);
+		ProtoWriter.WriteInt32(actorId, dest);
 		// casterId and hitPoint are skipped when 0, which matches their declared default. A reader
 		// that never sees them leaves them at 0, so the value round-trips unchanged.
-		int tmp1 = instance.casterId;
-		if(tmp1 != 0){
+		int casterId = instance.casterId;
+		if(casterId != 0){
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(tmp1, dest);
+			ProtoWriter.WriteInt32(casterId, dest);
 		}
-		int tmp2 = instance.type;
+		int type = instance.type;
 		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-		ProtoWriter.WriteInt32(tmp2, dest);
+		ProtoWriter.WriteInt32(type, dest);
 		// changeHp and curHp are signed int64 varints, not zigzag. A negative value such as -5
 		// therefore takes 10 bytes on the wire, against 1 byte for 5.
-		long tmp3 = instance.changeHp;
+		long changeHp = instance.changeHp;
 		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-		ProtoWriter.WriteInt64(tmp3, dest);
-		long tmp4 = instance.curHp;
+		ProtoWriter.WriteInt64(changeHp, dest);
+		long curHp = instance.curHp;
 		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-		ProtoWriter.WriteInt64(tmp4, dest);
-		int tmp5 = instance.skillId;
+		ProtoWriter.WriteInt64(curHp, dest);
+		int skillId = instance.skillId;
 		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-		ProtoWriter.WriteInt32(tmp5, dest);
-		int tmp6 = instance.hitPoint;
-		if(tmp6 != 0){
+		ProtoWriter.WriteInt32(skillId, dest);
+		int hitPoint = instance.hitPoint;
+		if(hitPoint != 0){
 			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(tmp6, dest);
+			ProtoWriter.WriteInt32(hitPoint, dest);
 		}
 		{
 			// reward is field 8 as a length-prefixed sub-message; its header byte is (8 << 3) | 2
 			// = 0x42. A null reward writes nothing.
-			global::myth.RewardItemProto tmp7 = instance.reward;
-			if(tmp7 != null){
+			global::myth.RewardItemProto reward = instance.reward;
+			if(reward != null){
 				ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
-				SubItemToken token0 = ProtoWriter.StartSubItem(tmp7, dest);
-				WriteRewardItemProto(tmp7, dest);
+				SubItemToken token0 = ProtoWriter.StartSubItem(reward, dest);
+				WriteRewardItemProto(reward, dest);
 				ProtoWriter.EndSubItem(token0, dest);
 			}
 		}

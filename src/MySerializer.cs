@@ -20,9 +20,9 @@ public sealed partial class MySerializer : TypeModel
         // Only the exact type is accepted. A subclass instance fails here, because its extra
         // members would be silently dropped on the wire.
         if (instance.GetType() != typeof(IntValueProto)) ThrowUnexpectedSubtype(typeof(IntValueProto), instance.GetType());
-        int value10 = instance.value;
+        int value = instance.value;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(value10, dest);
+        ProtoWriter.WriteInt32(value, dest);
         // Unknown fields kept from an earlier read are written after the known ones. A peer with a
         // newer schema therefore gets them back unchanged.
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -65,9 +65,9 @@ public sealed partial class MySerializer : TypeModel
     private static void WriteLongValueProto(LongValueProto instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(LongValueProto)) ThrowUnexpectedSubtype(typeof(LongValueProto), instance.GetType());
-        long value23 = instance.value;
+        long value = instance.value;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(value23, dest);
+        ProtoWriter.WriteInt64(value, dest);
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
 
@@ -97,10 +97,10 @@ public sealed partial class MySerializer : TypeModel
     private static void WriteBoolValueProto(BoolValueProto instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(BoolValueProto)) ThrowUnexpectedSubtype(typeof(BoolValueProto), instance.GetType());
-        bool value36 = instance.value;
+        bool value = instance.value;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // A bool is written as a varint, 0 or 1.
-        ProtoWriter.WriteBoolean(value36, dest);
+        ProtoWriter.WriteBoolean(value, dest);
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
 
@@ -128,13 +128,13 @@ public sealed partial class MySerializer : TypeModel
     private static void WriteStringValueProto(StringValueProto instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(StringValueProto)) ThrowUnexpectedSubtype(typeof(StringValueProto), instance.GetType());
-        string value49 = instance.value;
+        string value = instance.value;
         // A null string is left out entirely. An empty string is still written, as a zero-length
         // field.
-        if (value49 != null)
+        if (value != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(value49, dest);
+            ProtoWriter.WriteString(value, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
@@ -148,9 +148,9 @@ public sealed partial class MySerializer : TypeModel
             {
                 case 1:
                     if (instance == null) ProtoReader.NoteObject(instance = new StringValueProto(), source);
-                    string s49;
+                    string str;
                     // A null from ReadString leaves the current value unchanged.
-                    if ((s49 = source.ReadString()) != null) instance.value = s49;
+                    if ((str = source.ReadString()) != null) instance.value = str;
                     continue;
                 default:
                     if (instance == null) ProtoReader.NoteObject(instance = new StringValueProto(), source);
@@ -169,14 +169,14 @@ public sealed partial class MySerializer : TypeModel
     private static void WriteIntStringProto(IntStringProto instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(IntStringProto)) ThrowUnexpectedSubtype(typeof(IntStringProto), instance.GetType());
-        int intValue63 = instance.intValue;
+        int intValue = instance.intValue;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(intValue63, dest);
-        string stringValue63 = instance.stringValue;
-        if (stringValue63 != null)
+        ProtoWriter.WriteInt32(intValue, dest);
+        string stringValue = instance.stringValue;
+        if (stringValue != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(stringValue63, dest);
+            ProtoWriter.WriteString(stringValue, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
@@ -194,8 +194,8 @@ public sealed partial class MySerializer : TypeModel
                     continue;
                 case 2:
                     if (instance == null) ProtoReader.NoteObject(instance = new IntStringProto(), source);
-                    string s79;
-                    if ((s79 = source.ReadString()) != null) instance.stringValue = s79;
+                    string str;
+                    if ((str = source.ReadString()) != null) instance.stringValue = str;
                     continue;
                 default:
                     if (instance == null) ProtoReader.NoteObject(instance = new IntStringProto(), source);
@@ -215,23 +215,19 @@ public sealed partial class MySerializer : TypeModel
     private static void WriteIntValuesProto(IntValuesProto instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(IntValuesProto)) ThrowUnexpectedSubtype(typeof(IntValuesProto), instance.GetType());
-        List<int> values94 = instance.values;
-        if (values94 != null)
+        List<int> values = instance.values;
+        if (values != null)
         {
-            List<int> list94 = values94;
-            int nn94 = 0;
-            int nnLen94 = list94.Count;
-            while(nn94 < nnLen94)
+            int index = 0;
+            int count = values.Count;
+            while(index < count)
             {
-                int loopVariable = list94[nn94];
-                {
-                    int next = loopVariable;
-                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                    // A negative int32 is sign-extended to 64 bits as a varint. So -1 takes 10
-                    // bytes on the wire, not 4.
-                    ProtoWriter.WriteInt32(next, dest);
-                }
-                nn94++;
+                int next = values[index];
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+                // A negative int32 is sign-extended to 64 bits as a varint. So -1 takes 10
+                // bytes on the wire, not 4.
+                ProtoWriter.WriteInt32(next, dest);
+                index++;
             }
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -250,8 +246,8 @@ public sealed partial class MySerializer : TypeModel
             {
                 case 1:
                     if (instance == null) ProtoReader.NoteObject(instance = new IntValuesProto(), source);
-                    List<int> list95 = instance.values;
-                    list95 = (list95 ?? (instance.values = new List<int>()));
+                    List<int> list = instance.values;
+                    list = (list ?? (instance.values = new List<int>()));
                     // Unpacked form: this value's header is already read. TryReadFieldHeader then
                     // takes further field-1 headers that follow directly, so a run such as 1,1,1
                     // is handled in one pass.
@@ -260,7 +256,7 @@ public sealed partial class MySerializer : TypeModel
                         int fieldNumber = source.FieldNumber;
                         do
                         {
-                            list95.Add(source.ReadInt32());
+                            list.Add(source.ReadInt32());
                         }
                         while (source.TryReadFieldHeader(fieldNumber));
                     }
@@ -268,9 +264,9 @@ public sealed partial class MySerializer : TypeModel
                     {
                         // Packed form: varints are read until the block's declared length is used
                         // up. An empty block adds nothing.
-                        SubItemToken in95 = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Variant, source)) list95.Add(source.ReadInt32());
-                        ProtoReader.EndSubItem(in95, source);
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        while (ProtoReader.HasSubValue(WireType.Variant, source)) list.Add(source.ReadInt32());
+                        ProtoReader.EndSubItem(token, source);
                     }
                     continue;
                 default:
@@ -290,12 +286,12 @@ public sealed partial class MySerializer : TypeModel
     private static void WriteVariableValueProto(VariableValueProto instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(VariableValueProto)) ThrowUnexpectedSubtype(typeof(VariableValueProto), instance.GetType());
-        int id105 = instance.id;
+        int id = instance.id;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(id105, dest);
-        long value105 = instance.value;
+        ProtoWriter.WriteInt32(id, dest);
+        long value = instance.value;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(value105, dest);
+        ProtoWriter.WriteInt64(value, dest);
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
 
@@ -332,23 +328,19 @@ public sealed partial class MySerializer : TypeModel
     private static void WriteVariableValuesProto(VariableValuesProto instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(VariableValuesProto)) ThrowUnexpectedSubtype(typeof(VariableValuesProto), instance.GetType());
-        List<VariableValueProto> values111 = instance.values;
-        if (values111 != null)
+        List<VariableValueProto> values = instance.values;
+        if (values != null)
         {
-            List<VariableValueProto> list111 = values111;
-            int nn111 = 0;
-            int nnLen111 = list111.Count;
-            while(nn111 < nnLen111)
+            int index = 0;
+            int count = values.Count;
+            while(index < count)
             {
-                VariableValueProto loopVariable = list111[nn111];
-                {
-                    VariableValueProto next = loopVariable;
-                    ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-                    SubItemToken token111 = ProtoWriter.StartSubItem(next, dest);
-                    WriteVariableValueProto(next, dest);
-                    ProtoWriter.EndSubItem(token111, dest);
-                }
-                nn111++;
+                VariableValueProto next = values[index];
+                ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(next, dest);
+                WriteVariableValueProto(next, dest);
+                ProtoWriter.EndSubItem(token, dest);
+                index++;
             }
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -367,15 +359,15 @@ public sealed partial class MySerializer : TypeModel
             {
                 case 1:
                     if (instance == null) ProtoReader.NoteObject(instance = new VariableValuesProto(), source);
-                    List<VariableValueProto> list112 = instance.values;
-                    list112 = (list112 ?? (instance.values = new List<VariableValueProto>()));
+                    List<VariableValueProto> list = instance.values;
+                    list = (list ?? (instance.values = new List<VariableValueProto>()));
                     int fieldNumber = source.FieldNumber;
                     do
                     {
-                        SubItemToken in112 = ProtoReader.StartSubItem(source);
-                        VariableValueProto item112 = ReadVariableValueProto(null, source);
-                        ProtoReader.EndSubItem(in112, source);
-                        list112.Add(item112);
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        VariableValueProto item = ReadVariableValueProto(null, source);
+                        ProtoReader.EndSubItem(token, source);
+                        list.Add(item);
                     }
                     while (source.TryReadFieldHeader(fieldNumber));
                     continue;
@@ -396,11 +388,11 @@ public sealed partial class MySerializer : TypeModel
     private static void WriteLoginProto(LoginProto instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(LoginProto)) ThrowUnexpectedSubtype(typeof(LoginProto), instance.GetType());
-        string loginsession127 = instance.loginsession;
-        if (loginsession127 != null)
+        string loginsession = instance.loginsession;
+        if (loginsession != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(loginsession127, dest);
+            ProtoWriter.WriteString(loginsession, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
@@ -414,8 +406,8 @@ public sealed partial class MySerializer : TypeModel
             {
                 case 1:
                     if (instance == null) ProtoReader.NoteObject(instance = new LoginProto(), source);
-                    string s127;
-                    if ((s127 = source.ReadString()) != null) instance.loginsession = s127;
+                    string str;
+                    if ((str = source.ReadString()) != null) instance.loginsession = str;
                     continue;
                 default:
                     if (instance == null) ProtoReader.NoteObject(instance = new LoginProto(), source);
@@ -434,20 +426,20 @@ public sealed partial class MySerializer : TypeModel
     private static void WriteCreateCharProto(CreateCharProto instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(CreateCharProto)) ThrowUnexpectedSubtype(typeof(CreateCharProto), instance.GetType());
-        string name141 = instance.name;
-        if (name141 != null)
+        string name = instance.name;
+        if (name != null)
         {
-            if(name141 != "")
+            if(name != "")
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-                ProtoWriter.WriteString(name141, dest);
+                ProtoWriter.WriteString(name, dest);
             }
         }
-        int job141 = instance.job;
-        if (job141 != 0)
+        int job = instance.job;
+        if (job != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(job141, dest);
+            ProtoWriter.WriteInt32(job, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
@@ -461,8 +453,8 @@ public sealed partial class MySerializer : TypeModel
             {
                 case 1:
                     if (instance == null) ProtoReader.NoteObject(instance = new CreateCharProto(), source);
-                    string s148;
-                    if ((s148 = source.ReadString()) != null) instance.name = s148;
+                    string str;
+                    if ((str = source.ReadString()) != null) instance.name = str;
                     continue;
                 case 2:
                     if (instance == null) ProtoReader.NoteObject(instance = new CreateCharProto(), source);
@@ -485,26 +477,26 @@ public sealed partial class MySerializer : TypeModel
     private static void WriteEnterGameRetProto(EnterGameRetProto instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(EnterGameRetProto)) ThrowUnexpectedSubtype(typeof(EnterGameRetProto), instance.GetType());
-        int result179 = instance.result;
+        int result = instance.result;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(result179, dest);
-        string errmsg179 = instance.errmsg;
-        if (errmsg179 != null)
+        ProtoWriter.WriteInt32(result, dest);
+        string errmsg = instance.errmsg;
+        if (errmsg != null)
         {
             // An empty errmsg is treated like null, so a reader sees the field as absent.
-            if (errmsg179 != "")
+            if (errmsg != "")
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                ProtoWriter.WriteString(errmsg179, dest);
+                ProtoWriter.WriteString(errmsg, dest);
             }
         }
-        EnterGameCharProto enterGameChar179 = instance.enterGameChar;
-        if (enterGameChar179 != null)
+        EnterGameCharProto enterGameChar = instance.enterGameChar;
+        if (enterGameChar != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            SubItemToken token179 = ProtoWriter.StartSubItem(enterGameChar179, dest);
-            WriteEnterGameCharProto(enterGameChar179, dest);
-            ProtoWriter.EndSubItem(token179, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(enterGameChar, dest);
+            WriteEnterGameCharProto(enterGameChar, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
@@ -522,23 +514,23 @@ public sealed partial class MySerializer : TypeModel
                     continue;
                 case 2:
                     if (instance == null) ProtoReader.NoteObject(instance = new EnterGameRetProto(), source);
-                    string s180;
-                    if ((s180 = source.ReadString()) != null) instance.errmsg = s180;
+                    string str;
+                    if ((str = source.ReadString()) != null) instance.errmsg = str;
                     continue;
                 // Field 3 merges into any enterGameChar already on the instance rather than
                 // replacing it. This lets repeated field-3 entries on the wire combine into one
                 // character, as protobuf merge rules require.
                 case 3:
                     if (instance == null) ProtoReader.NoteObject(instance = new EnterGameRetProto(), source);
-                    EnterGameCharProto current183 = instance.enterGameChar;
+                    EnterGameCharProto current = instance.enterGameChar;
                     // StartSubItem reads the length prefix and limits the nested read to that many
                     // bytes. EndSubItem must follow so the outer loop carries on after the nested
                     // message.
-                    SubItemToken token183 = ProtoReader.StartSubItem(source);
-                    EnterGameCharProto read183 = ReadEnterGameCharProto(current183, source);
-                    ProtoReader.EndSubItem(token183, source);
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    EnterGameCharProto read = ReadEnterGameCharProto(current, source);
+                    ProtoReader.EndSubItem(token, source);
                     // The existing character is kept when the nested read gives back nothing.
-                    if (read183 != null) instance.enterGameChar = read183;
+                    if (read != null) instance.enterGameChar = read;
                     continue;
                 default:
                     if (instance == null) ProtoReader.NoteObject(instance = new EnterGameRetProto(), source);

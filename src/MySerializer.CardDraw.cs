@@ -10,7 +10,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
     {
         // Only the exact type is accepted. A subclass goes to ThrowUnexpectedSubtype, because the
         // wire format carries no subtype marker that could restore it on read.
-        if ((object)obj.GetType() != typeof(global::myth.CardDrawedProto))
+        if (obj.GetType() != typeof(global::myth.CardDrawedProto))
             ThrowUnexpectedSubtype(typeof(global::myth.CardDrawedProto), obj.GetType());
         var cards = obj.cards;
         if (cards != null)
@@ -78,7 +78,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void WriteCardDrawActivitiesProto(global::myth.CardDrawActivitiesProto obj, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)obj.GetType() != typeof(global::myth.CardDrawActivitiesProto))
+        if (obj.GetType() != typeof(global::myth.CardDrawActivitiesProto))
             ThrowUnexpectedSubtype(typeof(global::myth.CardDrawActivitiesProto), obj.GetType());
         var cardDrawActivities = obj.cardDrawActivities;
         if (cardDrawActivities != null)
@@ -124,7 +124,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void WriteCardDrawActivityProto(global::myth.CardDrawActivityProto obj, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)obj.GetType() != typeof(global::myth.CardDrawActivityProto))
+        if (obj.GetType() != typeof(global::myth.CardDrawActivityProto))
             ThrowUnexpectedSubtype(typeof(global::myth.CardDrawActivityProto), obj.GetType());
         var cardDrawId = obj.cardDrawId;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -207,7 +207,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void WriteCardDrawDiscountProto(global::myth.CardDrawDiscountProto obj, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)obj.GetType() != typeof(global::myth.CardDrawDiscountProto))
+        if (obj.GetType() != typeof(global::myth.CardDrawDiscountProto))
             ThrowUnexpectedSubtype(typeof(global::myth.CardDrawDiscountProto), obj.GetType());
         var discountId = obj.discountId;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -257,7 +257,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void WriteCardDrawAddCardProto(global::myth.CardDrawAddCardProto obj, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)obj.GetType() != typeof(global::myth.CardDrawAddCardProto))
+        if (obj.GetType() != typeof(global::myth.CardDrawAddCardProto))
             ThrowUnexpectedSubtype(typeof(global::myth.CardDrawAddCardProto), obj.GetType());
         var cardItems = obj.cardItems;
         if (cardItems != null)
@@ -323,7 +323,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void WriteCardDrawAddCardItemProto(global::myth.CardDrawAddCardItemProto obj, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)obj.GetType() != typeof(global::myth.CardDrawAddCardItemProto))
+        if (obj.GetType() != typeof(global::myth.CardDrawAddCardItemProto))
             ThrowUnexpectedSubtype(typeof(global::myth.CardDrawAddCardItemProto), obj.GetType());
         var cardId = obj.cardId;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -364,7 +364,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void WriteStageActivitiesProto(global::myth.StageActivitiesProto obj, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)obj.GetType() != typeof(global::myth.StageActivitiesProto))
+        if (obj.GetType() != typeof(global::myth.StageActivitiesProto))
             ThrowUnexpectedSubtype(typeof(global::myth.StageActivitiesProto), obj.GetType());
         var stageActivities = obj.stageActivities;
         if (stageActivities != null)
@@ -448,7 +448,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void WriteStageActivityProto(global::myth.StageActivityProto obj, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)obj.GetType() != typeof(global::myth.StageActivityProto))
+        if (obj.GetType() != typeof(global::myth.StageActivityProto))
             ThrowUnexpectedSubtype(typeof(global::myth.StageActivityProto), obj.GetType());
         var stageId = obj.stageId;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -517,7 +517,7 @@ public sealed partial class MySerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void WriteStageCardDropMultipleProto(global::myth.StageCardDropMultipleProto obj, global::ProtoBuf.ProtoWriter writer)
     {
-        if ((object)obj.GetType() != typeof(global::myth.StageCardDropMultipleProto))
+        if (obj.GetType() != typeof(global::myth.StageCardDropMultipleProto))
             ThrowUnexpectedSubtype(typeof(global::myth.StageCardDropMultipleProto), obj.GetType());
         var multiple = obj.multiple;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);

@@ -15,8 +15,7 @@ public sealed partial class MySerializer : TypeModel
   {
     // The generated layout covers exactly this type; a derived instance would lose its extra
     // members silently, so any subtype is rejected before a byte is written.
-    bool flag = (object) obj.GetType() != (object) typeof (global::myth.EnterGameCharProto);
-    if (flag)
+    if (obj.GetType() != typeof (global::myth.EnterGameCharProto))
       TypeModel.ThrowUnexpectedSubtype(typeof (global::myth.EnterGameCharProto), obj.GetType());
     int cid = obj.cid;
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
@@ -68,7 +67,7 @@ public sealed partial class MySerializer : TypeModel
       ProtoWriter.WriteFieldHeader(15, WireType.String, dest);
       // The object is passed to StartSubItem so the writer can track nesting depth and detect an
       // object that contains itself.
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) cards, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(cards, dest);
       MySerializer.WriteCardsProto(cards, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -76,7 +75,7 @@ public sealed partial class MySerializer : TypeModel
     if (items != null)
     {
       ProtoWriter.WriteFieldHeader(16, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) items, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(items, dest);
       MySerializer.WriteItemsProto(items, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -84,7 +83,7 @@ public sealed partial class MySerializer : TypeModel
     if (stages != null)
     {
       ProtoWriter.WriteFieldHeader(17, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) stages, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(stages, dest);
       MySerializer.WriteStagesProto(stages, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -92,7 +91,7 @@ public sealed partial class MySerializer : TypeModel
     if (stageState != null)
     {
       ProtoWriter.WriteFieldHeader(18, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) stageState, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(stageState, dest);
       MySerializer.WriteStageStateProto(stageState, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -100,7 +99,7 @@ public sealed partial class MySerializer : TypeModel
     if (sandbox != null)
     {
       ProtoWriter.WriteFieldHeader(19, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) sandbox, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(sandbox, dest);
       MySerializer.WriteSandboxProto(sandbox, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -108,7 +107,7 @@ public sealed partial class MySerializer : TypeModel
     if (quests != null)
     {
       ProtoWriter.WriteFieldHeader(20, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) quests, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(quests, dest);
       MySerializer.WriteQuestsProto(quests, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -116,7 +115,7 @@ public sealed partial class MySerializer : TypeModel
     if (contSign != null)
     {
       ProtoWriter.WriteFieldHeader(21, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) contSign, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(contSign, dest);
       MySerializer.WriteContSignProto(contSign, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -132,7 +131,7 @@ public sealed partial class MySerializer : TypeModel
     if (vip != null)
     {
       ProtoWriter.WriteFieldHeader(25, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) vip, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(vip, dest);
       MySerializer.WriteVipProto(vip, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -190,7 +189,7 @@ public sealed partial class MySerializer : TypeModel
     if (hegemonyTargets != null)
     {
       ProtoWriter.WriteFieldHeader(43, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) hegemonyTargets, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(hegemonyTargets, dest);
       MySerializer.WriteHegemonyTargetsProto(hegemonyTargets, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -200,7 +199,7 @@ public sealed partial class MySerializer : TypeModel
     if (training != null)
     {
       ProtoWriter.WriteFieldHeader(45, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) training, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(training, dest);
       MySerializer.WriteIntValuesProto(training, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -208,7 +207,7 @@ public sealed partial class MySerializer : TypeModel
     if (mine != null)
     {
       ProtoWriter.WriteFieldHeader(46, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) mine, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(mine, dest);
       MySerializer.WriteIntValuesProto(mine, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -216,7 +215,7 @@ public sealed partial class MySerializer : TypeModel
     if (barrack != null)
     {
       ProtoWriter.WriteFieldHeader(47, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) barrack, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(barrack, dest);
       MySerializer.WriteIntValuesProto(barrack, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -224,7 +223,7 @@ public sealed partial class MySerializer : TypeModel
     if (ordnance != null)
     {
       ProtoWriter.WriteFieldHeader(48, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) ordnance, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(ordnance, dest);
       MySerializer.WriteIntValuesProto(ordnance, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
@@ -232,13 +231,13 @@ public sealed partial class MySerializer : TypeModel
     if (council != null)
     {
       ProtoWriter.WriteFieldHeader(49, WireType.String, dest);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) council, dest);
+      SubItemToken token1 = ProtoWriter.StartSubItem(council, dest);
       MySerializer.WriteIntValuesProto(council, dest);
       ProtoWriter.EndSubItem(token1, dest);
     }
     // Unknown fields captured during an earlier read are written back last, so data from a newer
     // peer survives a round trip through this code.
-    ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   /// <summary>
@@ -257,20 +256,12 @@ public sealed partial class MySerializer : TypeModel
           // away, so reference tracking sees it before any nested object that might point back to
           // it.
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.cid = source.ReadInt32();
           continue;
         case 2:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto2 = obj;
           string str = source.ReadString();
           // A null string leaves the existing name untouched instead of clearing it.
@@ -282,101 +273,57 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 3:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.gold1 = source.ReadInt32();
           continue;
         case 4:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.gold2 = source.ReadInt32();
           continue;
         case 5:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.silver = source.ReadInt64();
           continue;
         case 6:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.energy = source.ReadInt32();
           continue;
         case 7:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.token = source.ReadInt32();
           continue;
         case 8:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.lv = source.ReadInt32();
           continue;
         case 9:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.exp = source.ReadInt32();
           continue;
         case 10:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.rankLv = source.ReadInt32();
           continue;
         case 11:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.rankExp = source.ReadInt32();
           continue;
         case 12:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.maxPower = source.ReadInt32();
           continue;
         case 15:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto3 = obj;
           // The existing nested object is passed in, so a repeated field 15 merges into the cards
           // already read instead of replacing them.
@@ -393,11 +340,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 16:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto4 = obj;
           global::myth.ItemsProto subItem2 = obj.items;
           SubItemToken token2 = ProtoReader.StartSubItem(source);
@@ -411,11 +354,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 17:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto5 = obj;
           global::myth.StagesProto subItem3 = obj.stages;
           SubItemToken token3 = ProtoReader.StartSubItem(source);
@@ -429,11 +368,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 18:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto6 = obj;
           global::myth.StageStateProto subItem4 = obj.stageState;
           SubItemToken token4 = ProtoReader.StartSubItem(source);
@@ -447,11 +382,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 19:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto7 = obj;
           global::myth.SandboxProto subItem5 = obj.sandbox;
           SubItemToken token5 = ProtoReader.StartSubItem(source);
@@ -465,11 +396,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 20:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto8 = obj;
           global::myth.QuestsProto subItem6 = obj.quests;
           SubItemToken token6 = ProtoReader.StartSubItem(source);
@@ -483,11 +410,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 21:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto9 = obj;
           global::myth.ContSignProto subItem7 = obj.contSign;
           SubItemToken token7 = ProtoReader.StartSubItem(source);
@@ -501,20 +424,12 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 23:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.guideStep = source.ReadInt32();
           continue;
         case 25:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto10 = obj;
           global::myth.VipProto subItem8 = obj.vip;
           SubItemToken token8 = ProtoReader.StartSubItem(source);
@@ -528,83 +443,47 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 26:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.vipGift = source.ReadInt32();
           continue;
         case 30:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.buyEnergyCount = source.ReadInt32();
           continue;
         case 31:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.lastBuyEnergyDay = source.ReadInt32();
           continue;
         case 35:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.currentTime = source.ReadInt64();
           continue;
         case 36:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.endForbidTalkTime = source.ReadInt64();
           continue;
         case 40:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.refreshHegemonyCount = source.ReadInt32();
           continue;
         case 41:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.lastRefreshHegemonyDay = source.ReadInt32();
           continue;
         case 42:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           obj.lastHegemonyPayDay = source.ReadInt32();
           continue;
         case 43:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto11 = obj;
           global::myth.HegemonyTargetsProto subItem9 = obj.hegemonyTargets;
           SubItemToken token9 = ProtoReader.StartSubItem(source);
@@ -618,11 +497,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 45:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto12 = obj;
           global::myth.IntValuesProto subItem10 = obj.training;
           SubItemToken token10 = ProtoReader.StartSubItem(source);
@@ -636,11 +511,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 46:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto13 = obj;
           global::myth.IntValuesProto subItem11 = obj.mine;
           SubItemToken token11 = ProtoReader.StartSubItem(source);
@@ -654,11 +525,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 47:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto14 = obj;
           global::myth.IntValuesProto subItem12 = obj.barrack;
           SubItemToken token12 = ProtoReader.StartSubItem(source);
@@ -672,11 +539,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 48:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto15 = obj;
           global::myth.IntValuesProto subItem13 = obj.ordnance;
           SubItemToken token13 = ProtoReader.StartSubItem(source);
@@ -690,11 +553,7 @@ public sealed partial class MySerializer : TypeModel
           continue;
         case 49:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
           global::myth.EnterGameCharProto enterGameCharProto16 = obj;
           global::myth.IntValuesProto subItem14 = obj.council;
           SubItemToken token14 = ProtoReader.StartSubItem(source);
@@ -710,24 +569,15 @@ public sealed partial class MySerializer : TypeModel
         // lets the writer emit them again.
         default:
           if (obj == null)
-          {
-            global::myth.EnterGameCharProto enterGameCharProto1;
-            ProtoReader.NoteObject((object) (enterGameCharProto1 = new global::myth.EnterGameCharProto()), source);
-            obj = enterGameCharProto1;
-          }
-          source.AppendExtensionData((IExtensible) obj);
+            ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
+          source.AppendExtensionData(obj);
           continue;
       }
     }
     // An empty message still yields a new, registered instance rather than null, so callers always
     // get an object back.
-    bool flag = obj == null;
-    if (flag)
-    {
-      global::myth.EnterGameCharProto enterGameCharProto;
-      ProtoReader.NoteObject((object) (enterGameCharProto = new global::myth.EnterGameCharProto()), source);
-      obj = enterGameCharProto;
-    }
+    if (obj == null)
+      ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
     return obj;
   }
 
@@ -737,8 +587,7 @@ public sealed partial class MySerializer : TypeModel
   /// </summary>
   private static void WriteEnterStageProto(global::myth.EnterStageProto obj, ProtoWriter dest)
   {
-    bool flag = (object) obj.GetType() != (object) typeof (global::myth.EnterStageProto);
-    if (flag)
+    if (obj.GetType() != typeof (global::myth.EnterStageProto))
       TypeModel.ThrowUnexpectedSubtype(typeof (global::myth.EnterStageProto), obj.GetType());
     int stageId = obj.stageId;
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
@@ -752,7 +601,7 @@ public sealed partial class MySerializer : TypeModel
       ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteInt32(helper, dest);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   /// <summary>
@@ -768,50 +617,29 @@ public sealed partial class MySerializer : TypeModel
       {
         case 1:
           if (obj == null)
-          {
-            global::myth.EnterStageProto enterStageProto;
-            ProtoReader.NoteObject((object) (enterStageProto = new global::myth.EnterStageProto()), source);
-            obj = enterStageProto;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterStageProto(), source);
           obj.stageId = source.ReadInt32();
           continue;
         case 2:
           if (obj == null)
-          {
-            global::myth.EnterStageProto enterStageProto;
-            ProtoReader.NoteObject((object) (enterStageProto = new global::myth.EnterStageProto()), source);
-            obj = enterStageProto;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterStageProto(), source);
           // A boolean arrives as a varint; any nonzero value counts as true.
           obj.isBigStage = source.ReadBoolean();
           continue;
         case 3:
           if (obj == null)
-          {
-            global::myth.EnterStageProto enterStageProto;
-            ProtoReader.NoteObject((object) (enterStageProto = new global::myth.EnterStageProto()), source);
-            obj = enterStageProto;
-          }
+            ProtoReader.NoteObject(obj = new global::myth.EnterStageProto(), source);
           obj.helper = source.ReadInt32();
           continue;
         default:
           if (obj == null)
-          {
-            global::myth.EnterStageProto enterStageProto;
-            ProtoReader.NoteObject((object) (enterStageProto = new global::myth.EnterStageProto()), source);
-            obj = enterStageProto;
-          }
-          source.AppendExtensionData((IExtensible) obj);
+            ProtoReader.NoteObject(obj = new global::myth.EnterStageProto(), source);
+          source.AppendExtensionData(obj);
           continue;
       }
     }
-    bool flag = obj == null;
-    if (flag)
-    {
-      global::myth.EnterStageProto enterStageProto;
-      ProtoReader.NoteObject((object) (enterStageProto = new global::myth.EnterStageProto()), source);
-      obj = enterStageProto;
-    }
+    if (obj == null)
+      ProtoReader.NoteObject(obj = new global::myth.EnterStageProto(), source);
     return obj;
   }
 
@@ -821,8 +649,7 @@ public sealed partial class MySerializer : TypeModel
   /// </summary>
   private static void WriteFighterProto(global::myth.FighterProto obj, ProtoWriter dest)
   {
-    bool flag = (object) obj.GetType() != (object) typeof (global::myth.FighterProto);
-    if (flag)
+    if (obj.GetType() != typeof (global::myth.FighterProto))
       TypeModel.ThrowUnexpectedSubtype(typeof (global::myth.FighterProto), obj.GetType());
     int id = obj.id;
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
@@ -851,6 +678,6 @@ public sealed partial class MySerializer : TypeModel
       ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
       ProtoWriter.WriteBoolean(isBoss, dest);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 }

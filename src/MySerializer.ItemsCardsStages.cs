@@ -43,7 +43,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     {
         // Only the exact type is handled. A subclass would lose its extra members on the wire, so
         // it throws instead of writing a partial object.
-        if ((object)obj.GetType() != (object)typeof(myth.ItemsProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.ItemsProto), obj.GetType());
+        if (obj.GetType() != typeof(myth.ItemsProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.ItemsProto), obj.GetType());
         var items = obj.items;
         if (items != null)
         {
@@ -110,7 +110,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void WriteRewardItemProto(myth.RewardItemProto obj, ProtoBuf.ProtoWriter dest)
     {
-        if ((object)obj.GetType() != (object)typeof(myth.RewardItemProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.RewardItemProto), obj.GetType());
+        if (obj.GetType() != typeof(myth.RewardItemProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.RewardItemProto), obj.GetType());
         int type = obj.type;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(type, dest);
@@ -179,7 +179,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void WriteRewardProto(myth.RewardProto obj, ProtoBuf.ProtoWriter dest)
     {
-        if ((object)obj.GetType() != (object)typeof(myth.RewardProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.RewardProto), obj.GetType());
+        if (obj.GetType() != typeof(myth.RewardProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.RewardProto), obj.GetType());
         var items = obj.items;
         if (items != null)
         {
@@ -275,7 +275,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void WriteCardProto(myth.CardProto obj, ProtoBuf.ProtoWriter dest)
     {
-        if ((object)obj.GetType() != (object)typeof(myth.CardProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.CardProto), obj.GetType());
+        if (obj.GetType() != typeof(myth.CardProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.CardProto), obj.GetType());
         int id = obj.id;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(id, dest);
@@ -331,7 +331,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void WriteCardsProto(myth.CardsProto obj, ProtoBuf.ProtoWriter dest)
     {
-        if ((object)obj.GetType() != (object)typeof(myth.CardsProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.CardsProto), obj.GetType());
+        if (obj.GetType() != typeof(myth.CardsProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.CardsProto), obj.GetType());
         var cards = obj.cards;
         if (cards != null)
         {
@@ -388,7 +388,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void WriteStagesProto(myth.StagesProto obj, ProtoBuf.ProtoWriter dest)
     {
-        if ((object)obj.GetType() != (object)typeof(myth.StagesProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.StagesProto), obj.GetType());
+        if (obj.GetType() != typeof(myth.StagesProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.StagesProto), obj.GetType());
         int currentNormalStageId = obj.currentNormalStageId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(currentNormalStageId, dest);
@@ -462,7 +462,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void WriteStageStateProto(myth.StageStateProto obj, ProtoBuf.ProtoWriter dest)
     {
-        if ((object)obj.GetType() != (object)typeof(myth.StageStateProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.StageStateProto), obj.GetType());
+        if (obj.GetType() != typeof(myth.StageStateProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.StageStateProto), obj.GetType());
         int stageId = obj.stageId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(stageId, dest);
@@ -590,7 +590,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
     /// </summary>
     private static void WriteStageBattleEnemyProto(myth.StageBattleEnemyProto obj, ProtoBuf.ProtoWriter dest)
     {
-        if ((object)obj.GetType() != (object)typeof(myth.StageBattleEnemyProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.StageBattleEnemyProto), obj.GetType());
+        if (obj.GetType() != typeof(myth.StageBattleEnemyProto)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(myth.StageBattleEnemyProto), obj.GetType());
         int slotId = obj.slotId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(slotId, dest);

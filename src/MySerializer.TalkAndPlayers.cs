@@ -94,9 +94,9 @@ public sealed partial class MySerializer : TypeModel
         {
             // Only the exact type is accepted. A subclass would lose its extra members on the
             // wire, so it is rejected here before anything is written.
-            if (((object)value).GetType() != typeof(myth.StageLeaveProto))
+            if (value.GetType() != typeof(myth.StageLeaveProto))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(myth.StageLeaveProto), ((object)value).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(myth.StageLeaveProto), value.GetType());
             }
             int stageId = value.stageId;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -168,10 +168,10 @@ public sealed partial class MySerializer : TypeModel
         /// </summary>
         private static void WriteC2STalkProto(myth.C2STalkProto value, global::ProtoBuf.ProtoWriter dest)
         {
-            if (((object)value).GetType() != typeof(myth.C2STalkProto))
+            if (value.GetType() != typeof(myth.C2STalkProto))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(myth.C2STalkProto),
-                        ((object)value).GetType());
+                        value.GetType());
             }
             int channelType = value.channelType;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -270,10 +270,10 @@ public sealed partial class MySerializer : TypeModel
         /// </summary>
         private static void WriteS2CTalkProto(myth.S2CTalkProto value, global::ProtoBuf.ProtoWriter dest)
         {
-            if (((object)value).GetType() != typeof(myth.S2CTalkProto))
+            if (value.GetType() != typeof(myth.S2CTalkProto))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(myth.S2CTalkProto),
-                        ((object)value).GetType());
+                        value.GetType());
             }
             int channelType = value.channelType;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -434,9 +434,9 @@ public sealed partial class MySerializer : TypeModel
         /// </summary>
         private static void WriteBriefPlayersProto(myth.BriefPlayersProto value, global::ProtoBuf.ProtoWriter dest)
         {
-            if (((object)value).GetType() != typeof(myth.BriefPlayersProto))
+            if (value.GetType() != typeof(myth.BriefPlayersProto))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(myth.BriefPlayersProto), ((object)value).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(myth.BriefPlayersProto), value.GetType());
             }
             System.Collections.Generic.List<myth.BriefPlayerProto> concerns = value.concerns;
             if (concerns != null)
@@ -533,9 +533,9 @@ public sealed partial class MySerializer : TypeModel
         /// </summary>
         private static void WriteBriefPlayerProto(myth.BriefPlayerProto value, global::ProtoBuf.ProtoWriter dest)
         {
-            if (((object)value).GetType() != typeof(myth.BriefPlayerProto))
+            if (value.GetType() != typeof(myth.BriefPlayerProto))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(myth.BriefPlayerProto), ((object)value).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(myth.BriefPlayerProto), value.GetType());
             }
             int id = value.id;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -695,9 +695,9 @@ public sealed partial class MySerializer : TypeModel
         /// </summary>
         private static void WriteSandboxProto(myth.SandboxProto value, global::ProtoBuf.ProtoWriter dest)
         {
-            if (((object)value).GetType() != typeof(myth.SandboxProto))
+            if (value.GetType() != typeof(myth.SandboxProto))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(myth.SandboxProto), ((object)value).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(myth.SandboxProto), value.GetType());
             }
             myth.VariableValuesProto slots = value.slots;
             if (slots != null)
@@ -803,10 +803,10 @@ public sealed partial class MySerializer : TypeModel
         /// </summary>
         private static void WriteBuyOracleCountChangeProto(myth.BuyOracleCountChangeProto value, global::ProtoBuf.ProtoWriter dest)
         {
-            if (((object)value).GetType() != typeof(myth.BuyOracleCountChangeProto))
+            if (value.GetType() != typeof(myth.BuyOracleCountChangeProto))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(myth.BuyOracleCountChangeProto),
-                        ((object)value).GetType());
+                        value.GetType());
             }
             int buyOracleCount = value.buyOracleCount;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -875,10 +875,10 @@ public sealed partial class MySerializer : TypeModel
         /// </summary>
         private static void WriteBigStageStatusChangeProto(myth.BigStageStatusChangeProto value, global::ProtoBuf.ProtoWriter dest)
         {
-            if (((object)value).GetType() != typeof(myth.BigStageStatusChangeProto))
+            if (value.GetType() != typeof(myth.BigStageStatusChangeProto))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(myth.BigStageStatusChangeProto),
-                        ((object)value).GetType());
+                        value.GetType());
             }
             int stageId = value.stageId;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -959,9 +959,9 @@ public sealed partial class MySerializer : TypeModel
         /// </summary>
         private static void WriteVipProto(myth.VipProto value, global::ProtoBuf.ProtoWriter dest)
         {
-            if (((object)value).GetType() != typeof(myth.VipProto))
+            if (value.GetType() != typeof(myth.VipProto))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(myth.VipProto), ((object)value).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(myth.VipProto), value.GetType());
             }
             int exp = value.exp;
             if (exp != 0)

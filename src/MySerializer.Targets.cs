@@ -31,7 +31,7 @@ public sealed partial class MySerializer : TypeModel {
 
     // Writes back, after the known fields, the unknown fields that the reader's default branch
     // stored, so a read followed by a write keeps them.
-    ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   /// <summary>
@@ -67,7 +67,7 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.StageHalfEnergyProto();
             ProtoReader.NoteObject(instance, source);
           }
-          source.AppendExtensionData((IExtensible)instance);
+          source.AppendExtensionData(instance);
           break;
       }
     }
@@ -110,7 +110,7 @@ public sealed partial class MySerializer : TypeModel {
       ProtoWriter.WriteInt32(val, dest);
     }
 
-    ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static myth.TargetSandboxProto ReadTargetSandboxProto(myth.TargetSandboxProto instance,
@@ -150,7 +150,7 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.TargetSandboxProto();
             ProtoReader.NoteObject(instance, source);
           }
-          source.AppendExtensionData((IExtensible)instance);
+          source.AppendExtensionData(instance);
           break;
       }
     }
@@ -191,7 +191,7 @@ public sealed partial class MySerializer : TypeModel {
       ProtoWriter.WriteInt32(val, dest);
     }
 
-    ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static myth.TargetSandboxSlotProto ReadTargetSandboxSlotProto(myth.TargetSandboxSlotProto instance,
@@ -224,7 +224,7 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.TargetSandboxSlotProto();
             ProtoReader.NoteObject(instance, source);
           }
-          source.AppendExtensionData((IExtensible)instance);
+          source.AppendExtensionData(instance);
           break;
       }
     }
@@ -297,7 +297,7 @@ public sealed partial class MySerializer : TypeModel {
       }
     }
 
-    ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static myth.HegemonyTargetProto ReadHegemonyTargetProto(myth.HegemonyTargetProto instance,
@@ -374,7 +374,7 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.HegemonyTargetProto();
             ProtoReader.NoteObject(instance, source);
           }
-          source.AppendExtensionData((IExtensible)instance);
+          source.AppendExtensionData(instance);
           break;
       }
     }
@@ -402,7 +402,7 @@ public sealed partial class MySerializer : TypeModel {
       }
     }
 
-    ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static myth.HegemonyTargetsProto ReadHegemonyTargetsProto(myth.HegemonyTargetsProto instance,
@@ -431,7 +431,7 @@ public sealed partial class MySerializer : TypeModel {
         instance = new myth.HegemonyTargetsProto();
         ProtoReader.NoteObject(instance, source);
       }
-      source.AppendExtensionData((IExtensible)instance);
+      source.AppendExtensionData(instance);
     }
 
     if (instance == null) {
@@ -474,7 +474,7 @@ public sealed partial class MySerializer : TypeModel {
       }
     }
 
-    ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static myth.HegemonyGetPayProto ReadHegemonyGetPayProto(myth.HegemonyGetPayProto instance,
@@ -507,7 +507,7 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.HegemonyGetPayProto();
             ProtoReader.NoteObject(instance, source);
           }
-          source.AppendExtensionData((IExtensible)instance);
+          source.AppendExtensionData(instance);
           break;
       }
     }
@@ -574,7 +574,7 @@ public sealed partial class MySerializer : TypeModel {
       ProtoWriter.WriteInt32(val, dest);
     }
 
-    ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static myth.BaseTargetProto ReadBaseTargetProto(myth.BaseTargetProto instance, ProtoReader source) {
@@ -638,7 +638,7 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.BaseTargetProto();
             ProtoReader.NoteObject(instance, source);
           }
-          source.AppendExtensionData((IExtensible)instance);
+          source.AppendExtensionData(instance);
           break;
       }
     }
@@ -676,7 +676,7 @@ public sealed partial class MySerializer : TypeModel {
       ProtoWriter.WriteInt64(val, dest);
     }
 
-    ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 
   private static myth.BaseTargetsProto ReadBaseTargetsProto(myth.BaseTargetsProto instance,
@@ -711,7 +711,7 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.BaseTargetsProto();
             ProtoReader.NoteObject(instance, source);
           }
-          source.AppendExtensionData((IExtensible)instance);
+          source.AppendExtensionData(instance);
           break;
       }
     }
@@ -798,6 +798,6 @@ public sealed partial class MySerializer : TypeModel {
       }
     }
 
-    ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+    ProtoWriter.AppendExtensionData(obj, dest);
   }
 }

@@ -25,7 +25,7 @@ public sealed partial class MySerializer : TypeModel
         ProtoWriter.WriteInt32(value, dest);
         // Unknown fields kept from an earlier read are written after the known ones. A peer with a
         // newer schema therefore gets them back unchanged.
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -68,7 +68,7 @@ public sealed partial class MySerializer : TypeModel
         long value = instance.value;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(value, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static LongValueProto ReadLongValueProto(LongValueProto instance, ProtoReader source)
@@ -101,7 +101,7 @@ public sealed partial class MySerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // A bool is written as a varint, 0 or 1.
         ProtoWriter.WriteBoolean(value, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static BoolValueProto ReadBoolValueProto(BoolValueProto instance, ProtoReader source)
@@ -136,7 +136,7 @@ public sealed partial class MySerializer : TypeModel
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(value, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static StringValueProto ReadStringValueProto(StringValueProto instance, ProtoReader source)
@@ -178,7 +178,7 @@ public sealed partial class MySerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             ProtoWriter.WriteString(stringValue, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static IntStringProto ReadIntStringProto(IntStringProto instance, ProtoReader source)
@@ -230,7 +230,7 @@ public sealed partial class MySerializer : TypeModel
                 index++;
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -292,7 +292,7 @@ public sealed partial class MySerializer : TypeModel
         long value = instance.value;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt64(value, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static VariableValueProto ReadVariableValueProto(VariableValueProto instance, ProtoReader source)
@@ -343,7 +343,7 @@ public sealed partial class MySerializer : TypeModel
                 index++;
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -394,7 +394,7 @@ public sealed partial class MySerializer : TypeModel
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(loginsession, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static LoginProto ReadLoginProto(LoginProto instance, ProtoReader source)
@@ -441,7 +441,7 @@ public sealed partial class MySerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(job, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static CreateCharProto ReadCreateCharProto(CreateCharProto instance, ProtoReader source)
@@ -498,7 +498,7 @@ public sealed partial class MySerializer : TypeModel
             WriteEnterGameCharProto(enterGameChar, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static EnterGameRetProto ReadEnterGameRetProto(EnterGameRetProto instance, ProtoReader source)

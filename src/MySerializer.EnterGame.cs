@@ -262,12 +262,11 @@ public sealed partial class MySerializer : TypeModel
         case 2:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto2 = obj;
           string str = source.ReadString();
           // A null string leaves the existing name untouched instead of clearing it.
           if (str != null)
           {
-            enterGameCharProto2.name = str;
+            obj.name = str;
             continue;
           }
           continue;
@@ -324,101 +323,94 @@ public sealed partial class MySerializer : TypeModel
         case 15:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto3 = obj;
           // The existing nested object is passed in, so a repeated field 15 merges into the cards
           // already read instead of replacing them.
-          global::myth.CardsProto subItem1 = obj.cards;
+          global::myth.CardsProto cards = obj.cards;
           SubItemToken token1 = ProtoReader.StartSubItem(source);
-          global::myth.CardsProto cardsProto = MySerializer.ReadCardsProto(subItem1, source);
+          global::myth.CardsProto cardsProto = MySerializer.ReadCardsProto(cards, source);
           ProtoReader.EndSubItem(token1, source);
           // A null result keeps the previous cards rather than overwriting them with null.
           if (cardsProto != null)
           {
-            enterGameCharProto3.cards = cardsProto;
+            obj.cards = cardsProto;
             continue;
           }
           continue;
         case 16:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto4 = obj;
-          global::myth.ItemsProto subItem2 = obj.items;
+          global::myth.ItemsProto items = obj.items;
           SubItemToken token2 = ProtoReader.StartSubItem(source);
-          global::myth.ItemsProto itemsProto = MySerializer.ReadItemsProto(subItem2, source);
+          global::myth.ItemsProto itemsProto = MySerializer.ReadItemsProto(items, source);
           ProtoReader.EndSubItem(token2, source);
           if (itemsProto != null)
           {
-            enterGameCharProto4.items = itemsProto;
+            obj.items = itemsProto;
             continue;
           }
           continue;
         case 17:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto5 = obj;
-          global::myth.StagesProto subItem3 = obj.stages;
+          global::myth.StagesProto stages = obj.stages;
           SubItemToken token3 = ProtoReader.StartSubItem(source);
-          global::myth.StagesProto stagesProto = MySerializer.ReadStagesProto(subItem3, source);
+          global::myth.StagesProto stagesProto = MySerializer.ReadStagesProto(stages, source);
           ProtoReader.EndSubItem(token3, source);
           if (stagesProto != null)
           {
-            enterGameCharProto5.stages = stagesProto;
+            obj.stages = stagesProto;
             continue;
           }
           continue;
         case 18:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto6 = obj;
-          global::myth.StageStateProto subItem4 = obj.stageState;
+          global::myth.StageStateProto stageState = obj.stageState;
           SubItemToken token4 = ProtoReader.StartSubItem(source);
-          global::myth.StageStateProto stageStateProto = MySerializer.ReadStageStateProto(subItem4, source);
+          global::myth.StageStateProto stageStateProto = MySerializer.ReadStageStateProto(stageState, source);
           ProtoReader.EndSubItem(token4, source);
           if (stageStateProto != null)
           {
-            enterGameCharProto6.stageState = stageStateProto;
+            obj.stageState = stageStateProto;
             continue;
           }
           continue;
         case 19:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto7 = obj;
-          global::myth.SandboxProto subItem5 = obj.sandbox;
+          global::myth.SandboxProto sandbox = obj.sandbox;
           SubItemToken token5 = ProtoReader.StartSubItem(source);
-          global::myth.SandboxProto sandboxProto = MySerializer.ReadSandboxProto(subItem5, source);
+          global::myth.SandboxProto sandboxProto = MySerializer.ReadSandboxProto(sandbox, source);
           ProtoReader.EndSubItem(token5, source);
           if (sandboxProto != null)
           {
-            enterGameCharProto7.sandbox = sandboxProto;
+            obj.sandbox = sandboxProto;
             continue;
           }
           continue;
         case 20:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto8 = obj;
-          global::myth.QuestsProto subItem6 = obj.quests;
+          global::myth.QuestsProto quests = obj.quests;
           SubItemToken token6 = ProtoReader.StartSubItem(source);
-          global::myth.QuestsProto questsProto = MySerializer.ReadQuestsProto(subItem6, source);
+          global::myth.QuestsProto questsProto = MySerializer.ReadQuestsProto(quests, source);
           ProtoReader.EndSubItem(token6, source);
           if (questsProto != null)
           {
-            enterGameCharProto8.quests = questsProto;
+            obj.quests = questsProto;
             continue;
           }
           continue;
         case 21:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto9 = obj;
-          global::myth.ContSignProto subItem7 = obj.contSign;
+          global::myth.ContSignProto contSign = obj.contSign;
           SubItemToken token7 = ProtoReader.StartSubItem(source);
-          global::myth.ContSignProto contSignProto = MySerializer.ReadContSignProto(subItem7, source);
+          global::myth.ContSignProto contSignProto = MySerializer.ReadContSignProto(contSign, source);
           ProtoReader.EndSubItem(token7, source);
           if (contSignProto != null)
           {
-            enterGameCharProto9.contSign = contSignProto;
+            obj.contSign = contSignProto;
             continue;
           }
           continue;
@@ -430,14 +422,13 @@ public sealed partial class MySerializer : TypeModel
         case 25:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto10 = obj;
-          global::myth.VipProto subItem8 = obj.vip;
+          global::myth.VipProto vip = obj.vip;
           SubItemToken token8 = ProtoReader.StartSubItem(source);
-          global::myth.VipProto vipProto = MySerializer.ReadVipProto(subItem8, source);
+          global::myth.VipProto vipProto = MySerializer.ReadVipProto(vip, source);
           ProtoReader.EndSubItem(token8, source);
           if (vipProto != null)
           {
-            enterGameCharProto10.vip = vipProto;
+            obj.vip = vipProto;
             continue;
           }
           continue;
@@ -484,84 +475,78 @@ public sealed partial class MySerializer : TypeModel
         case 43:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto11 = obj;
-          global::myth.HegemonyTargetsProto subItem9 = obj.hegemonyTargets;
+          global::myth.HegemonyTargetsProto hegemonyTargets = obj.hegemonyTargets;
           SubItemToken token9 = ProtoReader.StartSubItem(source);
-          global::myth.HegemonyTargetsProto hegemonyTargetsProto = MySerializer.ReadHegemonyTargetsProto(subItem9, source);
+          global::myth.HegemonyTargetsProto hegemonyTargetsProto = MySerializer.ReadHegemonyTargetsProto(hegemonyTargets, source);
           ProtoReader.EndSubItem(token9, source);
           if (hegemonyTargetsProto != null)
           {
-            enterGameCharProto11.hegemonyTargets = hegemonyTargetsProto;
+            obj.hegemonyTargets = hegemonyTargetsProto;
             continue;
           }
           continue;
         case 45:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto12 = obj;
-          global::myth.IntValuesProto subItem10 = obj.training;
+          global::myth.IntValuesProto training = obj.training;
           SubItemToken token10 = ProtoReader.StartSubItem(source);
-          global::myth.IntValuesProto intValuesProto1 = MySerializer.ReadIntValuesProto(subItem10, source);
+          global::myth.IntValuesProto intValuesProto1 = MySerializer.ReadIntValuesProto(training, source);
           ProtoReader.EndSubItem(token10, source);
           if (intValuesProto1 != null)
           {
-            enterGameCharProto12.training = intValuesProto1;
+            obj.training = intValuesProto1;
             continue;
           }
           continue;
         case 46:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto13 = obj;
-          global::myth.IntValuesProto subItem11 = obj.mine;
+          global::myth.IntValuesProto mine = obj.mine;
           SubItemToken token11 = ProtoReader.StartSubItem(source);
-          global::myth.IntValuesProto intValuesProto2 = MySerializer.ReadIntValuesProto(subItem11, source);
+          global::myth.IntValuesProto intValuesProto2 = MySerializer.ReadIntValuesProto(mine, source);
           ProtoReader.EndSubItem(token11, source);
           if (intValuesProto2 != null)
           {
-            enterGameCharProto13.mine = intValuesProto2;
+            obj.mine = intValuesProto2;
             continue;
           }
           continue;
         case 47:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto14 = obj;
-          global::myth.IntValuesProto subItem12 = obj.barrack;
+          global::myth.IntValuesProto barrack = obj.barrack;
           SubItemToken token12 = ProtoReader.StartSubItem(source);
-          global::myth.IntValuesProto intValuesProto3 = MySerializer.ReadIntValuesProto(subItem12, source);
+          global::myth.IntValuesProto intValuesProto3 = MySerializer.ReadIntValuesProto(barrack, source);
           ProtoReader.EndSubItem(token12, source);
           if (intValuesProto3 != null)
           {
-            enterGameCharProto14.barrack = intValuesProto3;
+            obj.barrack = intValuesProto3;
             continue;
           }
           continue;
         case 48:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto15 = obj;
-          global::myth.IntValuesProto subItem13 = obj.ordnance;
+          global::myth.IntValuesProto ordnance = obj.ordnance;
           SubItemToken token13 = ProtoReader.StartSubItem(source);
-          global::myth.IntValuesProto intValuesProto4 = MySerializer.ReadIntValuesProto(subItem13, source);
+          global::myth.IntValuesProto intValuesProto4 = MySerializer.ReadIntValuesProto(ordnance, source);
           ProtoReader.EndSubItem(token13, source);
           if (intValuesProto4 != null)
           {
-            enterGameCharProto15.ordnance = intValuesProto4;
+            obj.ordnance = intValuesProto4;
             continue;
           }
           continue;
         case 49:
           if (obj == null)
             ProtoReader.NoteObject(obj = new global::myth.EnterGameCharProto(), source);
-          global::myth.EnterGameCharProto enterGameCharProto16 = obj;
-          global::myth.IntValuesProto subItem14 = obj.council;
+          global::myth.IntValuesProto council = obj.council;
           SubItemToken token14 = ProtoReader.StartSubItem(source);
-          global::myth.IntValuesProto intValuesProto5 = MySerializer.ReadIntValuesProto(subItem14, source);
+          global::myth.IntValuesProto intValuesProto5 = MySerializer.ReadIntValuesProto(council, source);
           ProtoReader.EndSubItem(token14, source);
           if (intValuesProto5 != null)
           {
-            enterGameCharProto16.council = intValuesProto5;
+            obj.council = intValuesProto5;
             continue;
           }
           continue;

@@ -309,10 +309,9 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.HegemonyTargetProto();
             ProtoReader.NoteObject(instance, source);
           }
-          var val1 = instance;
           // A null result leaves any name already on the object in place.
-          if (source.ReadString() is { } val2)
-            val1.name = val2;
+          if (source.ReadString() is { } name)
+            instance.name = name;
 
           break;
         }
@@ -349,16 +348,15 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.HegemonyTargetProto();
             ProtoReader.NoteObject(instance, source);
           }
-          var val1    = instance;
           // Passing the current sandbox makes a second field-6 entry merge into the same object
           // instead of replacing it, as protobuf does for a nested message that occurs more than
           // once.
-          var val2    = instance.sandbox;
+          var current = instance.sandbox;
           var token   = ProtoReader.StartSubItem(source);
-          var sandbox = ReadTargetSandboxProto(val2, source);
+          var sandbox = ReadTargetSandboxProto(current, source);
           ProtoReader.EndSubItem(token, source);
           if (sandbox != null)
-            val1.sandbox = sandbox;
+            instance.sandbox = sandbox;
 
           break;
         }
@@ -585,9 +583,8 @@ public sealed partial class MySerializer : TypeModel {
             instance = new myth.BaseTargetProto();
             ProtoReader.NoteObject(instance, source);
           }
-          var val1 = instance;
-          if (source.ReadString() is { } val2)
-            val1.name = val2;
+          if (source.ReadString() is { } name)
+            instance.name = name;
 
           break;
         }

@@ -37,10 +37,9 @@ public sealed partial class MySerializer : TypeModel {
 				}
 			}
 			{
-				global::myth.OccupyItemProto obj0 = instance;
 				global::System.String tmp1 = source.ReadString();
 				// A null result leaves any name already on a merged instance untouched.
-				if(tmp1 != null) obj0.name = tmp1;
+				if(tmp1 != null) instance.name = tmp1;
 			}
 			continue;
 			case 3:
@@ -190,14 +189,13 @@ public sealed partial class MySerializer : TypeModel {
 				}
 			}
 			{
-				global::myth.OccupyProto obj0 = instance;
 				global::myth.OccupyItemProto tmp0 = instance.king;
 				SubItemToken token0 = ProtoReader.StartSubItem(source);
 				// The existing king is passed in, so a repeated field 1 merges into the same
 				// object instead of replacing it, as protobuf merge rules require.
 				global::myth.OccupyItemProto tmp1 = ReadOccupyItemProto(tmp0, source);
 				ProtoReader.EndSubItem(token0, source);
-				if(tmp1 != null) obj0.king = tmp1;
+				if(tmp1 != null) instance.king = tmp1;
 			}
 			continue;
 			case 2:
@@ -348,11 +346,10 @@ public sealed partial class MySerializer : TypeModel {
 				}
 			}
 			{
-				global::myth.NoteProto obj0 = instance;
 				// AppendBytes adds the bytes to whatever data already holds. A repeated field 2,
 				// or a merge into a filled instance, therefore concatenates rather than replaces.
 				System.Byte[] tmp1 = ProtoReader.AppendBytes(instance.data, source);
-				if(tmp1 != null) obj0.data = tmp1;
+				if(tmp1 != null) instance.data = tmp1;
 			}
 			continue;
 			default:
@@ -416,9 +413,8 @@ public sealed partial class MySerializer : TypeModel {
 				}
 			}
 			{
-				global::myth.BeAddFriendNoteProto obj0 = instance;
 				System.String tmp1 = source.ReadString();
-				if(tmp1 != null) obj0.name = tmp1;
+				if(tmp1 != null) instance.name = tmp1;
 			}
 			continue;
 			default:
@@ -637,14 +633,13 @@ public sealed partial class MySerializer : TypeModel {
 				}
 			}
 			{
-				global::myth.BeEffectProto obj0 = instance;
 				global::myth.RewardItemProto tmp7 = instance.reward;
 				SubItemToken token0 = ProtoReader.StartSubItem(source);
 				// The existing reward is handed to the reader, so a repeated field 8 merges into
 				// it rather than replacing it.
 				global::myth.RewardItemProto tmp8 = ReadRewardItemProto(tmp7, source);
 				ProtoReader.EndSubItem(token0, source);
-				if(tmp8 != null) obj0.reward = tmp8;
+				if(tmp8 != null) instance.reward = tmp8;
 			}
 			continue;
 			default:

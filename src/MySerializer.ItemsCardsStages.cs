@@ -76,10 +76,10 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
             {
                 case 1:
                     if (instance == null) { instance = new myth.ItemsProto(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    var oldItems = instance.items;
+                    var list = instance.items;
                     // When items is null, a fresh list is created and stored on instance.items
                     // before the entries are added.
-                    if (oldItems == null) { oldItems = instance.items = new System.Collections.Generic.List<myth.ItemProto>(); }
+                    if (list == null) { list = instance.items = new System.Collections.Generic.List<myth.ItemProto>(); }
                     // The field number is captured here, because TryReadFieldHeader must compare
                     // the next header against this field, not against whatever the reader holds
                     // after the nested reads.
@@ -92,7 +92,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                         // merged into one another.
                         var item = ReadItemProto(null, source);
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        ((System.Collections.Generic.List<myth.ItemProto>)oldItems).Add(item);
+                        list.Add(item);
                     } while (source.TryReadFieldHeader(num));
                     break;
                 default:
@@ -230,10 +230,10 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
             {
                 case 1:
                     if (instance == null) { instance = new myth.RewardProto(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    var oldItems = instance.items;
+                    var list = instance.items;
                     // As with the other lists, a null items list is replaced on the instance by a
                     // fresh one, so the entries read here are kept on the object.
-                    if (oldItems == null) { oldItems = instance.items = new System.Collections.Generic.List<myth.RewardItemProto>(); }
+                    if (list == null) { list = instance.items = new System.Collections.Generic.List<myth.RewardItemProto>(); }
                     int num = source.FieldNumber;
                     do
                     {
@@ -241,7 +241,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                         token = ProtoBuf.ProtoReader.StartSubItem(source);
                         var item = ReadRewardItemProto(null, source);
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        ((System.Collections.Generic.List<myth.RewardItemProto>)oldItems).Add(item);
+                        list.Add(item);
                     } while (source.TryReadFieldHeader(num));
                     break;
                 case 2:
@@ -357,8 +357,8 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
             {
                 case 1:
                     if (instance == null) { instance = new myth.CardsProto(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    var oldItems = instance.cards;
-                    if (oldItems == null) { oldItems = instance.cards = new System.Collections.Generic.List<myth.CardProto>(); }
+                    var list = instance.cards;
+                    if (list == null) { list = instance.cards = new System.Collections.Generic.List<myth.CardProto>(); }
                     int num = source.FieldNumber;
                     do
                     {
@@ -366,7 +366,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                         token = ProtoBuf.ProtoReader.StartSubItem(source);
                         var item = ReadCardProto(null, source);
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        ((System.Collections.Generic.List<myth.CardProto>)oldItems).Add(item);
+                        list.Add(item);
                     } while (source.TryReadFieldHeader(num));
                     break;
                 case 2:
@@ -435,8 +435,8 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                     break;
                 case 4:
                     if (instance == null) { instance = new myth.StagesProto(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    var oldItems = instance.lastBigStages;
-                    if (oldItems == null) { oldItems = instance.lastBigStages = new System.Collections.Generic.List<myth.VariableValueProto>(); }
+                    var list = instance.lastBigStages;
+                    if (list == null) { list = instance.lastBigStages = new System.Collections.Generic.List<myth.VariableValueProto>(); }
                     int num = source.FieldNumber;
                     do
                     {
@@ -444,7 +444,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                         token = ProtoBuf.ProtoReader.StartSubItem(source);
                         var item = ReadVariableValueProto(null, source);
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        ((System.Collections.Generic.List<myth.VariableValueProto>)oldItems).Add(item);
+                        list.Add(item);
                     } while (source.TryReadFieldHeader(num));
                     break;
                 default:
@@ -540,8 +540,8 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                     break;
                 case 4:
                     if (instance == null) { instance = new myth.StageStateProto(); ProtoBuf.ProtoReader.NoteObject(instance, source); }
-                    var oldItems = instance.currentBattleEnemies;
-                    if (oldItems == null) { oldItems = instance.currentBattleEnemies = new System.Collections.Generic.List<myth.StageBattleEnemyProto>(); }
+                    var list = instance.currentBattleEnemies;
+                    if (list == null) { list = instance.currentBattleEnemies = new System.Collections.Generic.List<myth.StageBattleEnemyProto>(); }
                     int num = source.FieldNumber;
                     do
                     {
@@ -549,7 +549,7 @@ public sealed partial class MySerializer : ProtoBuf.Meta.TypeModel {
                         token = ProtoBuf.ProtoReader.StartSubItem(source);
                         var item = ReadStageBattleEnemyProto(null, source);
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        ((System.Collections.Generic.List<myth.StageBattleEnemyProto>)oldItems).Add(item);
+                        list.Add(item);
                     } while (source.TryReadFieldHeader(num));
                     break;
                 case 5:
